@@ -1,0 +1,748 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using log4net;
+
+namespace Cornucopia
+{
+    public partial class FormMain : Form
+    {
+        private void watcher_Renamed(object source, RenamedEventArgs e)
+        {
+            if (!lastUpdateTimeList.ContainsKey(e.Name)) return;
+            DateTime lastupdatetime = lastUpdateTimeList[e.Name];
+            DateTime nowUpdatetime = File.GetLastWriteTime(e.FullPath);
+            TimeSpan sa = lastupdatetime - nowUpdatetime;
+            if (Math.Abs(sa.TotalSeconds) < 10)
+            {
+                Console.WriteLine("更新されていません。:" + e.Name);
+                return;
+            }
+
+            Console.WriteLine( "更新されました。:" + e.Name );
+            lastUpdateTimeList.Remove(e.Name );
+            //form windows top
+            TopMost = true;
+            TopMost = false;
+            if (Path.GetFileNameWithoutExtension(e.Name) == menuNames[0] || Path.GetFileNameWithoutExtension(e.Name).StartsWith(menuNames[0] + "【"))
+            {
+                if (MessageBox.Show(menuNames[0] + "に登録しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                {
+                    Cursor cursors = Cursor.Current;
+                    Cursor.Current = Cursors.WaitCursor;
+                    AddData(e.FullPath, 1);
+                    DataRow _cu = DB.getCustomizes();
+                    DB.UpdateBasicDataColumns(1, "テキスト", false, true, true, _cu[2].ToString());
+                    ucBasicData1C.SetTableLayout();   // Data1情報の再取得
+                    ucBasicData1R.SetUCExcelFlowLayoutPanel();     // Data1情報の再取得
+                    Cursor.Current = cursors;
+                }
+            }
+            else if (Path.GetFileNameWithoutExtension(e.Name) == menuNames[1] || Path.GetFileNameWithoutExtension(e.Name).StartsWith(menuNames[1] + "【"))
+            {
+                if (MessageBox.Show(menuNames[1] + "に登録しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                {
+                    Cursor cursors = Cursor.Current;
+                    Cursor.Current = Cursors.WaitCursor;
+                    AddData(e.FullPath, 2);
+                    DataRow _cu = DB.getCustomizes();
+                    DB.UpdateBasicDataColumns(2, "テキスト", false, true, true, _cu[2].ToString());
+                    ucBasicData2C.SetTableLayout();   // Data2情報の再取得
+                    ucBasicData2R.SetUCExcelFlowLayoutPanel();     // Data2情報の再取得
+                    Cursor.Current = cursors;
+                }
+            }
+            else if (Path.GetFileNameWithoutExtension(e.Name) == menuNames[2] || Path.GetFileNameWithoutExtension(e.Name).StartsWith(menuNames[2] + "【"))
+            {
+                if (MessageBox.Show(menuNames[2] + "に登録しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                {
+                    Cursor cursors = Cursor.Current;
+                    Cursor.Current = Cursors.WaitCursor;
+                    AddData(e.FullPath, 3);
+                    DataRow _cu = DB.getCustomizes();
+                    DB.UpdateBasicDataColumns(3, "テキスト", false, true, true, _cu[2].ToString());
+                    ucBasicData3C.SetTableLayout();   // Data3情報の再取得
+                    ucBasicData3R.SetUCExcelFlowLayoutPanel();     // Data3情報の再取得
+                    Cursor.Current = cursors;
+                }
+            }
+            else if (e.Name == menuNames[0] + "_変更削除.xlsx")
+            {
+                if (MessageBox.Show(menuNames[0] + "に変更・削除の更新をしますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                {
+                    Cursor cursors = Cursor.Current;
+                    Cursor.Current = Cursors.WaitCursor;
+                    UpdateData(e.FullPath, 1);
+                    ucBasicData1R.SetUCExcelFlowLayoutPanel();     // Data1情報の再取得
+                    Cursor.Current = cursors;
+                }
+            }
+            else if (e.Name == menuNames[1] + "_変更削除.xlsx")
+            {
+                if (MessageBox.Show(menuNames[1] + "に変更・削除の更新をしますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                {
+                    Cursor cursors = Cursor.Current;
+                    Cursor.Current = Cursors.WaitCursor;
+                    UpdateData(e.FullPath, 2);
+                    ucBasicData2R.SetUCExcelFlowLayoutPanel();     // Data2情報の再取得
+                    Cursor.Current = cursors;
+                }
+            }
+            else if (e.Name == menuNames[2] + "_変更削除.xlsx")
+            {
+                if (MessageBox.Show(menuNames[2] + "に変更・削除の更新をしますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                {
+                    Cursor cursors = Cursor.Current;
+                    Cursor.Current = Cursors.WaitCursor;
+                    UpdateData(e.FullPath, 3);
+                    ucBasicData3R.SetUCExcelFlowLayoutPanel();     // Data3情報の再取得
+                    Cursor.Current = cursors;
+                }
+            }
+            else
+            {
+                // マスターデータの取込
+                foreach (DataRow dr in DB.getMasterData().Rows)
+                {                    
+                    string _fname = dr[1].ToString();
+                    if (e.Name == _fname) 
+                    {
+                        if (MessageBox.Show(menuNames[3] + "に登録しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        {
+                            // マスタ更新
+                            Cursor cursors = Cursor.Current;
+                            Cursor.Current = Cursors.WaitCursor;
+
+                            string _fullpath = e.FullPath;
+
+                            string _sort = DB.getMasterData(Path.GetFileName(_fullpath.Substring(0, _fullpath.LastIndexOf(".")))).Rows[0][0].ToString();
+
+                            DB.UpdateMasterData(_fullpath, Path.GetFileName(_fullpath), _sort);
+
+                            ucMasterDataC.Sort();
+                            MessageBox.Show("登録が完了しました。");
+                            Cursor.Current = cursors;
+                        }
+                        return;
+                    }
+
+                }
+
+                // シートマスターデータの取込
+                foreach (DataRow dr in DB.getSheetMasterData().Rows)
+                {
+                    string _fname = dr[1].ToString();
+                    if (e.Name == _fname )
+                    {
+                        if (MessageBox.Show(menuNames[6] + "に登録しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        {
+                            // マスタ更新
+                            Cursor cursors = Cursor.Current;
+                            Cursor.Current = Cursors.WaitCursor;
+
+                            string _fullpath = e.FullPath;
+                            DataTable _dtsheetmaste = DB.getSheetMasterData(Path.GetFileName(_fullpath.Substring(0, _fullpath.LastIndexOf("."))));
+                           
+                            string _sheetname = _dtsheetmaste.Rows[0][0].ToString();
+                            string _remarks = _dtsheetmaste.Rows[0][4].ToString();
+
+                            DB.UpdateSheetMasterData(_fullpath, Path.GetFileName(_fullpath), _remarks , _sheetname );
+
+                            ucSheetMasterDataC.Sort();
+                            MessageBox.Show("登録が完了しました。");
+                            Cursor.Current = cursors;
+                        }
+                        return;
+                    }
+
+                    
+                }
+
+
+            }
+
+        }
+
+        private void RestoreWindow()
+        {
+            DataRow sizes = DBLocal.getSizes();
+            int[] split = new int[9];
+            int liberr = 0;
+            int x;
+            int y;
+            int w;
+            int h;
+            x = int.Parse(sizes[0].ToString());
+            y = int.Parse(sizes[1].ToString());
+            w = int.Parse(sizes[2].ToString());
+            h = int.Parse(sizes[3].ToString());
+            for (int i = 0; i < split.Length; i++)
+            {
+                split[i] = int.Parse(sizes[4 + i].ToString());
+                if (split[i] <= 0)
+                {
+                    liberr = 1;
+                }
+            }
+            if (liberr == 0)
+            {
+                this.Size = new Size(w, h);
+                splitContainer1.SplitterDistance = split[0];
+                splitContainer2.SplitterDistance = split[1];
+                splitContainer3.SplitterDistance = split[2];
+                splitContainer4.SplitterDistance = split[3];
+                splitContainer5.SplitterDistance = split[4];
+                splitContainer6.SplitterDistance = split[5];
+                splitContainer7.SplitterDistance = split[6];
+                splitContainer8.SplitterDistance = split[7];
+                splitContainer9.SplitterDistance = split[8];
+            }
+
+        }
+        private void RestoreCustomize(bool loadFlag = true)
+        {
+            DataRow customize;
+            DataRow customize2;
+            DataRow customizeLocal;
+            if (loadFlag)
+            {
+                customize = DB.getCustomizes();
+                customize2 = DB.getCustomizes2();
+                customizeLocal = DBLocal.getCustomizes();
+            }
+            else
+            {
+                customize = DB.getCustomizes(false);
+                customize2 = DB.getCustomizes2(false);
+                customizeLocal = DBLocal.getCustomizes(false);
+            }
+
+            #region "Customize set"
+
+            string[] systemName = { customize[11].ToString(), customize[12].ToString() };
+            string[] systemFork = customizeLocal[17].ToString().Split(',');
+            Color systemForeColor = Color.FromArgb(int.Parse(systemFork[0]), int.Parse(systemFork[1]), int.Parse(systemFork[2]), int.Parse(systemFork[3]));
+            string[] systemBork = customizeLocal[18].ToString().Split(',');
+            Color systemBackColor = Color.FromArgb(int.Parse(systemBork[0]), int.Parse(systemBork[1]), int.Parse(systemBork[2]), int.Parse(systemBork[3]));
+
+            string[] systemNameFont1 = customizeLocal[13].ToString().Split(',');
+            Font SystemNameFont1 = SetNewFont(systemNameFont1);
+
+            string[] systemNameFont2 = customizeLocal[14].ToString().Split(',');
+            Font SystemNameFont2 = SetNewFont(systemNameFont2);
+
+            this.SetSystemName(systemName[0], systemName[1], systemForeColor, systemBackColor, SystemNameFont1, SystemNameFont2);
+
+            string[] basicFork = customizeLocal[22].ToString().Split(',');
+            Color basicForeColor = Color.FromArgb(int.Parse(basicFork[0]), int.Parse(basicFork[1]), int.Parse(basicFork[2]), int.Parse(basicFork[3]));
+            string[] basicBork = customizeLocal[23].ToString().Split(',');
+            Color basicBackColor = Color.FromArgb(int.Parse(basicBork[0]), int.Parse(basicBork[1]), int.Parse(basicBork[2]), int.Parse(basicBork[3]));
+
+            SetBasicColor(basicForeColor, basicBackColor);
+ 
+            string[] basicLarge = customizeLocal[19].ToString().Split(',');
+            Font BasicLarget = SetNewFont(basicLarge);
+            SetBasicBoxLarge(BasicLarget);
+
+            string[] basicSmall = customizeLocal[20].ToString().Split(',');
+            Font BasicSmall = SetNewFont(basicSmall);
+            SetBasicBoxSmall(BasicSmall);
+
+            string[] buttonBasic = customizeLocal[21].ToString().Split(',');
+            Font ButtonBasic = SetNewFont(buttonBasic);
+            SetButtonFont(ButtonBasic);
+
+            string[] Menus = { customize[1].ToString(), customize[3].ToString(), customize[5].ToString(), customize[7].ToString(), customize[8].ToString(), customize[9].ToString(), customize2[1].ToString(), customize[10].ToString() };
+            SetMenuName(Menus);
+            ucCustomizeC.ResetListView(Menus);
+
+            #endregion
+        }
+
+        private Font SetNewFont(string[] newFont)
+        {
+            FontFamily _fontFamily = new FontFamily(newFont[0]);
+            FontStyle _fontStyle;
+
+            if (newFont[2] == "True" && newFont[3] == "True")
+            {
+                _fontStyle = FontStyle.Bold | FontStyle.Italic;
+            }
+            else if (newFont[2] == "True")
+            {
+                _fontStyle = FontStyle.Bold;
+            }
+            else if (newFont[3] == "True")
+            {
+                _fontStyle = FontStyle.Italic;
+            }
+            else
+            {
+                _fontStyle = FontStyle.Regular;
+            }
+
+            return new Font(_fontFamily, float.Parse(newFont[1]), _fontStyle);
+        }
+
+        private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            //終了処理
+            UpdateSizes();
+            
+
+            if ( Properties.Settings.Default.BackupDB)
+            {
+                // backupデータベースデータ抽出
+                string sqliteFile = DB.DBFILENAME;
+
+
+                // Backupフォルダが無ければ作成
+                string saveDir = Path.Combine(Directory.GetCurrentDirectory(), "バックアップ");
+                if (Directory.Exists(saveDir) == false)
+                {
+                    Directory.CreateDirectory(saveDir);
+                }
+
+                string backup = saveDir + "\\cornucopia3.0." + DateTime.Now.ToString("yyyyMMdd") + ".sqlite3";
+
+                File.Copy(sqliteFile, backup, true);
+
+
+                // 21日以前のファイルdelete
+                string[] filePaths = Directory.GetFiles(Path.Combine(Directory.GetCurrentDirectory(), "バックアップ"));
+
+                DateTime dt = DateTime.Now;
+
+                dt = dt.AddDays(-21);
+                string tago = "cornucopia3.0." + dt.ToString("yyyyMMdd") + ".sqlite3";
+
+                for (int i = 0; i < filePaths.Length; i++)
+                {
+                    if (Path.GetFileName(filePaths[i]).CompareTo(tago) != 1)
+                    {
+                        File.Delete(filePaths[i]);
+                    }
+                }
+            }
+
+           
+
+
+
+        }
+        private void UpdateCustomizes()
+        {
+            #region "temp変数"
+            string menu1 = buttonBasicData1.Text;
+            string menu2 = buttonBasicData2.Text;
+            string menu3 = buttonBasicData3.Text;
+            string menu4 = buttonMasterData.Text;
+            string menu5 = buttonTemplate.Text;
+            string menu6 = buttonExcel.Text;
+            string menu7 = buttonCustomize.Text;
+            string menu8 = buttonSheetMasterData.Text;
+            string[] abc = ucCustomizeR.CellA1Keys();
+            string a1key1 = abc[0];
+            string a1key2 = abc[1];
+            string a1key3 = abc[2];
+
+            string systemName1 = labelTitle.Text;
+            string systemName2 = labelTitle2.Text;
+
+            string[] systemFont1 = { labelTitle.Font.Name, labelTitle.Font.Size.ToString(), labelTitle.Font.Bold.ToString(), labelTitle.Font.Italic.ToString() };
+            string SystemNameFont1 = string.Join(",", systemFont1);
+            string[] systemFont2 = { labelTitle2.Font.Name, labelTitle2.Font.Size.ToString(), labelTitle2.Font.Bold.ToString(), labelTitle2.Font.Italic.ToString() };
+            string SystemNameFont2 = string.Join(",", systemFont2);
+            string systemNameFontSize1 = labelTitle.Font.Size.ToString();
+            string systemNameFontSize2 = labelTitle2.Font.Size.ToString();
+            string[] systemFork = { labelTitle.ForeColor.A.ToString(), labelTitle.ForeColor.R.ToString(), labelTitle.ForeColor.G.ToString(), labelTitle.ForeColor.B.ToString() };
+            string systemForeColor = string.Join(",", systemFork);
+            string[] systemBork = { panelTitle.BackColor.A.ToString(), panelTitle.BackColor.R.ToString(), panelTitle.BackColor.G.ToString(), panelTitle.BackColor.B.ToString() };
+            string systemBackColor = string.Join(",", systemBork);
+            string[] basicLarge = { buttonBasicData1.Font.Name, buttonBasicData1.Font.Size.ToString(), buttonBasicData1.Font.Bold.ToString(), buttonBasicData1.Font.Italic.ToString() };
+            string basicLargef = string.Join(",", basicLarge);
+            string[] basicSmall = { label3.Font.Name, label3.Font.Size.ToString(), label3.Font.Bold.ToString(), label3.Font.Italic.ToString() };
+            string basicSmallf = string.Join(",", basicSmall);
+            string[] buttonBasic = { button8.Font.Name, button8.Font.Size.ToString(), button8.Font.Bold.ToString(), button8.Font.Italic.ToString() };
+            string buttonBasicf = string.Join(",", buttonBasic);
+            string[] basicFork = { BasicForeColor.A.ToString(), BasicForeColor.R.ToString(), BasicForeColor.G.ToString(), BasicForeColor.B.ToString() };
+            string basicForeColor = string.Join(",", basicFork);
+            string[] basicBork = { BasicBackColor.A.ToString(), BasicBackColor.R.ToString(), BasicBackColor.G.ToString(), BasicBackColor.B.ToString() };
+            string basicBackColor = string.Join(",", basicBork);
+            #endregion
+
+            //customize 古いデータがあるので削除
+            DataTable _dt = DB.getTableCustomizes(false);
+            _dt.Select("", "CustomizeNo");
+            if (_dt.Rows.Count >= 2)
+            {
+                string _customizeNo = _dt.Rows[0][0].ToString();
+                DB.DeleteCustomizes(_customizeNo);
+                DB.DeleteCustomizes2(_customizeNo);
+            }
+
+            _dt = DBLocal.getTableCustomizes(false);
+            _dt.Select("", "CustomizeNo");
+            if (_dt.Rows.Count >= 2)
+            {
+                string _customizeNo = _dt.Rows[0][0].ToString();
+                DBLocal.DeleteCustomizes(_customizeNo);
+            }
+
+
+            DB.InsertCustomizes(menu1,
+                a1key1,
+                menu2,
+                a1key2,
+                menu3,
+                a1key3,
+                menu4,
+                menu5,
+                menu6,
+                menu7,
+                systemName1,
+                systemName2,
+                SystemNameFont1,
+                SystemNameFont2,
+                systemNameFontSize1,
+                systemNameFontSize2,
+                systemForeColor,
+                systemBackColor,
+                basicSmallf,
+                basicLargef,
+                buttonBasicf,
+                basicForeColor,
+                basicBackColor
+                );
+            DB.InsertCustomizes2(menu8);
+
+            DBLocal.InsertCustomizes(menu1,
+                a1key1,
+                menu2,
+                a1key2,
+                menu3,
+                a1key3,
+                menu4,
+                menu5,
+                menu6,
+                menu7,
+                systemName1,
+                systemName2,
+                SystemNameFont1,
+                SystemNameFont2,
+                systemNameFontSize1,
+                systemNameFontSize2,
+                systemForeColor,
+                systemBackColor,
+                basicSmallf,
+                basicLargef,
+                buttonBasicf,
+                basicForeColor,
+                basicBackColor
+                );
+        }
+
+        private void UpdateSizes()
+        {
+
+
+            int locationx = this.Location.X;
+            int locationy = this.Location.Y;
+            int sizewidth = this.Size.Width;
+            int sizeheight = this.Size.Height;
+            int[] split = new int[9];
+            split[0] = splitContainer1.SplitterDistance;
+            split[1] = splitContainer2.SplitterDistance;
+            split[2] = splitContainer3.SplitterDistance;
+            split[3] = splitContainer4.SplitterDistance;
+            split[4] = splitContainer5.SplitterDistance;
+            split[5] = splitContainer6.SplitterDistance;
+            split[6] = splitContainer7.SplitterDistance;
+            split[7] = splitContainer8.SplitterDistance;
+            split[8] = splitContainer9.SplitterDistance;
+            DBLocal.UpdateSizes(locationx, locationy, sizewidth, sizeheight, split);
+        }
+
+        private void UcCustomizeR_Customized(object sender, CustomizedEventArgs e)
+        {
+            // Customizeを適用する
+            // 色
+            SetBasicColor(e.BasicForeColor, e.BasicBackColor);
+            // 大きいボックスのフォント
+            SetBasicBoxLarge(e.LargeFont);
+            // 小さいボックスのフォント
+            SetBasicBoxSmall(e.SmallFont);
+            // ボタンのフォント
+            SetButtonFont(e.ButtonFont);
+            // システム名の反映
+            SetSystemName(e.SystemName1, e.SystemName2, e.SystemForeColor, e.SystemBackColor, e.SystemNameFont1, e.SystemNameFont2);
+            // メニュー名
+            string[] Menus = { e.MenuBasicData1, e.MenuBasicData2, e.MenuBasicData3, e.MenuMasterData, e.MenuTemplate, e.MenuExcel, e.MenuSheetMasterData, e.MenuCustomize };
+            SetMenuName(Menus);
+
+            ucExcelR.BasicData1TitleLabel = e.MenuBasicData1;
+            ucExcelR.BasicData2TitleLabel = e.MenuBasicData2;
+            ucExcelR.BasicData3TitleLabel = e.MenuBasicData3;
+            ucExcelR.SheetMasterDataLabel = e.MenuSheetMasterData;
+
+            try
+            {
+
+
+
+                UpdateCustomizes();
+
+                // A1Cellの再取得
+                DB.UpdateBasicDataColumnsA1Cell(1, e.BasicData1A1Cell);
+                DB.UpdateBasicDataColumnsA1Cell(2, e.BasicData2A1Cell);
+                DB.UpdateBasicDataColumnsA1Cell(3, e.BasicData3A1Cell);
+
+                                
+                ucBasicData1C.SetTableLayout();   // Data1情報の再取得
+                ucBasicData1R.SetUCExcelFlowLayoutPanel();     // Data1情報の再取得
+                ucBasicData2C.SetTableLayout();   // Data2情報の再取得
+                ucBasicData2R.SetUCExcelFlowLayoutPanel();     // Data2情報の再取得
+                ucBasicData3C.SetTableLayout();   // Data3情報の再取得
+                ucBasicData3R.SetUCExcelFlowLayoutPanel();     // Data3情報の再取得
+
+                MessageBox.Show("保存しました。");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("保存に失敗しました。");
+                log.Error(ex.ToString());
+            }
+
+         
+            ucCustomizeC.SetComboItem();
+
+        }
+        /// <summary>
+        /// デフォルトの値に戻す
+        /// </summary>
+        private void RestoreInitialValue()
+        {
+            SetBasicColor(Color.FromArgb(255, 255, 255), Color.FromArgb(150, 133, 143));
+            SetMenuColor(Color.FromArgb(255, 255, 255), Color.FromArgb(150, 133, 143));
+            SetBasicBoxLarge(new Font("HG丸ｺﾞｼｯｸM-PRO", 9F, FontStyle.Bold));
+            SetBasicBoxSmall(new Font("HG丸ｺﾞｼｯｸM-PRO", 9F, FontStyle.Regular));
+            SetButtonFont(new Font("HG丸ｺﾞｼｯｸM-PRO", 8F, FontStyle.Regular));
+
+            SetSystemName(labelTitle.Text, labelTitle2.Text, Color.FromArgb(255, 255, 255), Color.FromArgb(109, 121, 147),
+                  new Font("HG丸ｺﾞｼｯｸM-PRO", 8F, FontStyle.Regular),
+                new Font("HG正楷書体-PRO", 20F, FontStyle.Bold));
+
+            UpdateCustomizes();
+
+            ucExcelC.SetListSize();
+            ucMasterDataC.SetListSize();
+        }
+        /// <summary>
+        /// メニュー色反映
+        /// </summary>
+        private void SetMenuColor(Color menuForeColor, Color menuBackColor)
+        {
+            if (panelBasicData1Ins.Visible)
+            {
+                buttonBasicData1.ForeColor = menuForeColor;
+                buttonBasicData1.BackColor = menuBackColor;
+                buttonCustomize.ForeColor = Color.White;
+                buttonCustomize.BackColor = Color.Gray;
+            }
+            else if (panelBasicData2Ins.Visible)
+            {
+                buttonBasicData2.ForeColor = menuForeColor;
+                buttonBasicData2.BackColor = menuBackColor;
+                buttonCustomize.ForeColor = Color.White;
+                buttonCustomize.BackColor = Color.Gray;
+            }
+            else if (panelBasicData3Ins.Visible)
+            {
+                buttonBasicData3.ForeColor = menuForeColor;
+                buttonBasicData3.BackColor = menuBackColor;
+                buttonCustomize.ForeColor = Color.White;
+                buttonCustomize.BackColor = Color.Gray;
+            }
+            else if (panelMasterData.Visible)
+            {
+                buttonMasterData.ForeColor = menuForeColor;
+                buttonMasterData.BackColor = menuBackColor;
+                buttonCustomize.ForeColor = Color.White;
+                buttonCustomize.BackColor = Color.Gray;
+            }
+            else if (panelTemplate.Visible)
+            {
+                buttonTemplate.ForeColor = menuForeColor;
+                buttonTemplate.BackColor = menuBackColor;
+                buttonCustomize.ForeColor = Color.White;
+                buttonCustomize.BackColor = Color.Gray;
+            }
+            else if (panelExcel.Visible)
+            {
+                buttonExcel.ForeColor = menuForeColor;
+                buttonExcel.BackColor = menuBackColor;
+                buttonCustomize.ForeColor = Color.White;
+                buttonCustomize.BackColor = Color.Gray;
+            }
+        }
+        /// <summary>
+        /// システム名およびそのスタイルを反映する
+        /// </summary>
+        private void SetSystemName(string systemName1, string systemName2, Color systemForeColor, Color systemBackColor, Font systemNameFont1 = null, Font systemNameFont2 = null)
+        {
+            // システム名の書式設定反映
+            labelTitle.ForeColor = systemForeColor;
+            labelTitle2.ForeColor = systemForeColor;
+            panelTitle.ForeColor = systemForeColor;
+            panelTitle.BackColor = systemBackColor;
+
+            SetGearColor(systemForeColor);
+
+            labelTitle.Font = systemNameFont1;
+            labelTitle2.Font = systemNameFont2;
+
+            // formのテキスト
+            this.Text = systemName1 + " " + systemName2;
+
+            // プログラムタイトルの反映
+            labelTitle.Text = systemName1;
+            labelTitle.Visible = (systemName1 != "");
+            labelTitle2.Text = systemName2;
+            labelTitle2.Visible = (systemName2 != "");
+
+            // システム名の左上そろえ
+            labelTitle.AutoSize = true;
+            labelTitle2.AutoSize = true;
+            if (labelTitle.Width > labelTitle2.Width)
+            {
+                int _h = labelTitle2.Height;
+                labelTitle2.AutoSize = false;
+                labelTitle2.Width = labelTitle.Width;
+                labelTitle2.Height = _h;
+            }
+            else
+            {
+                int _h = labelTitle.Height;
+                labelTitle.AutoSize = false;
+                labelTitle.Width = labelTitle2.Width;
+                labelTitle.Height = _h;
+            }
+
+
+            ucCustomizeR.SetSystemName(systemName1, systemName2, systemForeColor, systemBackColor, systemNameFont1, systemNameFont2);
+
+        }
+        /// <summary>
+        /// ボックスの色変更
+        /// </summary>
+        private void SetBasicColor(Color basicForeColor, Color basicBackColor)
+        {
+            // グローバル変数値を変更
+            BasicForeColor = basicForeColor;
+            BasicBackColor = basicBackColor;
+
+            buttonCustomize.ForeColor = BasicForeColor;
+            buttonCustomize.BackColor = BasicBackColor;
+
+            ucBasicData1C.BasicBackColor = BasicBackColor;
+            ucBasicData1C.BasicForeColor = BasicForeColor;
+            ucBasicData1R.BasicBackColor = BasicBackColor;
+            ucBasicData1R.BasicForeColor = BasicForeColor;
+            ucBasicData2C.BasicBackColor = BasicBackColor;
+            ucBasicData2C.BasicForeColor = BasicForeColor;
+            ucBasicData2R.BasicBackColor = BasicBackColor;
+            ucBasicData2R.BasicForeColor = BasicForeColor;
+            ucBasicData3C.BasicBackColor = BasicBackColor;
+            ucBasicData3C.BasicForeColor = BasicForeColor;
+            ucBasicData3R.BasicBackColor = BasicBackColor;
+            ucBasicData3R.BasicForeColor = BasicForeColor;
+            ucMasterDataC.BasicBackColor = BasicBackColor;
+            ucMasterDataC.BasicForeColor = BasicForeColor;
+            ucMasterDataR.BasicBackColor = BasicBackColor;
+            ucMasterDataR.BasicForeColor = BasicForeColor;
+            ucTemplateC.BasicBackColor = BasicBackColor;
+            ucTemplateC.BasicForeColor = BasicForeColor;
+            ucTemplateR.BasicBackColor = BasicBackColor;
+            ucTemplateR.BasicForeColor = BasicForeColor;
+            ucExcelC.BasicBackColor = BasicBackColor;
+            ucExcelC.BasicForeColor = BasicForeColor;
+            ucExcelR.BasicBackColor = BasicBackColor;
+            ucExcelR.BasicForeColor = BasicForeColor;
+            ucCustomizeC.BasicBackColor = BasicBackColor;
+            ucCustomizeC.BasicForeColor = BasicForeColor;
+            ucCustomizeR.BasicBackColor = BasicBackColor;
+            ucCustomizeR.BasicForeColor = BasicForeColor;
+            ucSheetMasterDataC.BasicBackColor = BasicBackColor;
+            ucSheetMasterDataC.BasicForeColor = BasicForeColor;
+            ucSheetMasterDataR.BasicBackColor = BasicBackColor;
+            ucSheetMasterDataR.BasicForeColor = BasicForeColor;
+        }
+        /// <summary>
+        /// メニュー名反映
+        /// </summary>
+        private void SetMenuName(string[] menuName)
+        {
+            ucBasicData1C.MenuTitle = menuName[0];
+            ucBasicData2C.MenuTitle = menuName[1];
+            ucBasicData3C.MenuTitle = menuName[2];
+            ucMasterDataC.MenuTitle = menuName[3];
+            ucTemplateC.MenuTitle = menuName[4];
+            ucExcelC.MenuTitle = menuName[5];
+            ucSheetMasterDataC.MenuTitle = menuName[6];
+            ucCustomizeC.MenuTitle = menuName[7];
+            buttonBasicData1.Text = menuName[0];
+            buttonBasicData2.Text = menuName[1];
+            buttonBasicData3.Text = menuName[2];
+            buttonMasterData.Text = menuName[3];
+            buttonTemplate.Text = menuName[4];
+            buttonExcel.Text = menuName[5];
+            buttonSheetMasterData.Text = menuName[6];
+            buttonCustomize.Text = menuName[7];
+            ucCustomizeC.ResetListView(menuName);
+
+            基本データ1ToolStripMenuItem.Text = menuName[0];
+            基本データ2ToolStripMenuItem.Text = menuName[1];
+            基本データ3ToolStripMenuItem.Text = menuName[2];
+            マスターデータToolStripMenuItem.Text = menuName[3];
+            シートマスターデータToolStripMenuItem.Text = menuName[6];
+            出力テンプレートToolStripMenuItem.Text = menuName[4];
+
+            menuNames = menuName;
+        }
+        /// <summary>
+        /// 大きいフォントの反映
+        /// </summary>
+        public void SetBasicBoxLarge(Font fontLarge)
+        {
+            buttonBasicData1.Font = fontLarge;
+            buttonBasicData2.Font = fontLarge;
+            buttonBasicData3.Font = fontLarge;
+            buttonMasterData.Font = fontLarge;
+            buttonTemplate.Font = fontLarge;
+            buttonExcel.Font = fontLarge;
+            buttonCustomize.Font = fontLarge;
+            buttonSheetMasterData.Font = fontLarge;
+
+            ucBasicData1C.LargeFont = fontLarge;
+            ucBasicData1R.LargeFont = fontLarge;
+            ucBasicData2C.LargeFont = fontLarge;
+            ucBasicData2R.LargeFont = fontLarge;
+            ucBasicData3C.LargeFont = fontLarge;
+            ucBasicData3R.LargeFont = fontLarge;
+            ucMasterDataC.LargeFont = fontLarge;
+            ucMasterDataR.LargeFont = fontLarge;
+            ucTemplateC.LargeFont = fontLarge;
+            ucTemplateR.LargeFont = fontLarge;
+            ucExcelC.LargeFont = fontLarge;
+            ucExcelR.LargeFont = fontLarge;
+            ucCustomizeC.LargeFont = fontLarge;
+            ucCustomizeR.LargeFont = fontLarge;
+            ucSheetMasterDataC.LargeFont = fontLarge;
+            ucSheetMasterDataR.LargeFont = fontLarge;
+        }
+    }
+}

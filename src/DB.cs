@@ -24,7 +24,7 @@ namespace Cornucopia
 
                 if (!Path.IsPathRooted(dbFilePath))
                 {
-                    dbFilePath = AppDomain.CurrentDomain.BaseDirectory + @"\" + dbFilePath;
+                    dbFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dbFilePath);
                 }
 
                 return dbFilePath;

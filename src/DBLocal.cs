@@ -18,7 +18,7 @@ namespace Cornucopia
                 //絶対パスの場合はそのまま、相対パスの場合はexeの実行パスを付加
                 if (!Path.IsPathRooted(path))
                 {
-                    path = AppDomain.CurrentDomain.BaseDirectory + "\\" + path;
+                    path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
                 }
                 return path;
             } 

@@ -50,7 +50,7 @@ namespace Cornucopia
                     Cursor.Current = Cursors.WaitCursor;
                     AddData(e.FullPath, 2);
                     DataRow _cu = DB.getCustomizes();
-                    DB.UpdateBasicDataColumns(2, "テキスト", false, true, true, _cu[2].ToString());
+                    DB.UpdateBasicDataColumns(2, "テキスト", false, true, true, _cu[4].ToString());
                     ucBasicData2C.SetTableLayout();   // Data2情報の再取得
                     ucBasicData2R.SetUCExcelFlowLayoutPanel();     // Data2情報の再取得
                     Cursor.Current = cursors;
@@ -64,7 +64,7 @@ namespace Cornucopia
                     Cursor.Current = Cursors.WaitCursor;
                     AddData(e.FullPath, 3);
                     DataRow _cu = DB.getCustomizes();
-                    DB.UpdateBasicDataColumns(3, "テキスト", false, true, true, _cu[2].ToString());
+                    DB.UpdateBasicDataColumns(3, "テキスト", false, true, true, _cu[6].ToString());
                     ucBasicData3C.SetTableLayout();   // Data3情報の再取得
                     ucBasicData3R.SetUCExcelFlowLayoutPanel();     // Data3情報の再取得
                     Cursor.Current = cursors;
@@ -307,7 +307,7 @@ namespace Cornucopia
                     Directory.CreateDirectory(saveDir);
                 }
 
-                string backup = saveDir + "\\cornucopia3.0." + DateTime.Now.ToString("yyyyMMdd") + ".sqlite3";
+                string backup = Path.Combine(saveDir, "cornucopia3.0." + DateTime.Now.ToString("yyyyMMdd") + ".sqlite3");
 
                 File.Copy(sqliteFile, backup, true);
 
@@ -412,8 +412,8 @@ namespace Cornucopia
                 systemNameFontSize2,
                 systemForeColor,
                 systemBackColor,
-                basicSmallf,
                 basicLargef,
+                basicSmallf,
                 buttonBasicf,
                 basicForeColor,
                 basicBackColor
@@ -438,8 +438,8 @@ namespace Cornucopia
                 systemNameFontSize2,
                 systemForeColor,
                 systemBackColor,
-                basicSmallf,
                 basicLargef,
+                basicSmallf,
                 buttonBasicf,
                 basicForeColor,
                 basicBackColor
@@ -743,6 +743,167 @@ namespace Cornucopia
             ucCustomizeR.LargeFont = fontLarge;
             ucSheetMasterDataC.LargeFont = fontLarge;
             ucSheetMasterDataR.LargeFont = fontLarge;
+        }
+        /// <summary>
+        /// 小さいフォントの反映
+        /// </summary>
+        public void SetBasicBoxSmall(Font fontSmall)
+        {
+            Control[] controls = { label3, label14, label2, label15, label17, label6, label4, label5, label8, labelGroupName, label7, comboBox1, comboBox2,
+                labelBasicData1Reg, labelBasicData1Upd, labelBasicData2Reg, labelBasicData2Upd, labelBasicData3Reg, labelBasicData3Upd,
+                labelMasterDataReg, labelTemplateReg, labelSheetMasterDataReg, listView1 };
+            foreach (Control control in controls)
+            {
+                control.Font = fontSmall;
+            }
+            foreach (UCPanel panel in GetPanels())
+            {
+                panel.SmallFont = fontSmall;
+            }
+        }
+        /// <summary>
+        /// ボタンのフォントの反映
+        /// </summary>
+        public void SetButtonFont(Font fontButton)
+        {
+            Button[] buttons = { button8, button9, button14, button19, button20, button21, button15, button7, button6, button22, button23, button24,
+                button18, button25, button26, button3, button4, button5, button16, button10, button11, button17, button12, button13, button27, button28, button29 };
+            foreach (Button button in buttons)
+            {
+                button.Font = fontButton;
+            }
+            foreach (UCPanel panel in GetPanels())
+            {
+                panel.ButtonFont = fontButton;
+            }
+        }
+        /// <summary>
+        /// 画面のユーザーコントロール
+        /// </summary>
+        private UCPanel[] GetPanels()
+        {
+            return new UCPanel[] { ucBasicData1C, ucBasicData1R, ucBasicData2C, ucBasicData2R, ucBasicData3C, ucBasicData3R, ucMasterDataC, ucMasterDataR,
+                ucTemplateC, ucTemplateR, ucExcelC, ucExcelR, ucCustomizeC, ucCustomizeR, ucSheetMasterDataC, ucSheetMasterDataR };
+        }
+        /// <summary>
+        /// 歯車ボタンの色をシステム名の文字色にする
+        /// </summary>
+        private void SetGearColor(Color gearColor)
+        {
+            button1.ForeColor = gearColor;
+        }
+        /// <summary>
+        /// メニューボタンを Menus の並び順に並べ、表示しないメニューを隠す
+        /// </summary>
+        private void SortMenu()
+        {
+            Button[] menuButtons = { buttonBasicData1, buttonBasicData2, buttonBasicData3, buttonMasterData, buttonTemplate, buttonExcel, buttonSheetMasterData };
+            DataTable menus = DBLocal.getMenus();
+            for (int i = 0; i < menus.Rows.Count; i++)
+            {
+                Button button = menuButtons[int.Parse(menus.Rows[i][(int)MenusRow.MenuNo].ToString()) - 1];
+                flowLayoutPanel1.Controls.SetChildIndex(button, i);
+                button.Visible = (bool)menus.Rows[i][(int)MenusRow.Visible];
+            }
+        }
+        private void UcCustomizeC_SortMenuEvent(object sender, EventArgs e)
+        {
+            SortMenu();
+        }
+        /// <summary>
+        /// 保存していないカスタマイズを元に戻す
+        /// </summary>
+        private void UcCustomizeR_BackCustomized(object sender, EventArgs e)
+        {
+            RestoreCustomize();
+            ucCustomizeR.SetCustomizeView();
+        }
+        /// <summary>
+        /// 日時を表示し、1秒ごとに更新する
+        /// </summary>
+        private void SetDateTime()
+        {
+            labelDateTime.Text = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+            timer1.Enabled = true;
+        }
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            SetDateTime();
+        }
+        /// <summary>
+        /// ファイルをドロップできるパネルにドラッグ開始の処理を設定する
+        /// </summary>
+        private void SetEventHandler(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is Panel && control.AllowDrop)
+                {
+                    control.DragEnter += new DragEventHandler(textBox_DragEnter);
+                }
+                SetEventHandler(control);
+            }
+        }
+        /// <summary>
+        /// グループ名（この PC の並び順を優先）
+        /// </summary>
+        private List<string> GetGroupNames()
+        {
+            DataTable groups = DB.getGroups();
+            DataTable localGroups = DBLocal.getGroups();
+            foreach (DataRow dr in groups.Rows)
+            {
+                DataRow[] local = localGroups.Select("GroupName = '" + dr[0].ToString().Replace("'", "''") + "'");
+                if (local.Length != 0)
+                {
+                    dr[1] = local[0][1];
+                }
+            }
+            return groups.Select("", "SortGroupNo").Select(dr => dr[0].ToString()).ToList();
+        }
+        /// <summary>
+        /// 出力テンプレート登録のグループ名コンボボックス
+        /// </summary>
+        private void GroupCombo()
+        {
+            comboBox1.Items.Clear();
+            comboBox1.Items.AddRange(GetGroupNames().ToArray());
+        }
+        /// <summary>
+        /// シートマスターデータ登録の総称コンボボックス
+        /// </summary>
+        private void GenericCombo()
+        {
+            comboBox2.Items.Clear();
+            foreach (DataRow dr in DB.getSheetMasterData().Rows)
+            {
+                string genericName = dr[(int)SheetMasterDataRow.GenericName].ToString();
+                if (genericName != "" && !comboBox2.Items.Contains(genericName))
+                {
+                    comboBox2.Items.Add(genericName);
+                }
+            }
+        }
+        /// <summary>
+        /// エクセル出力画面のグループ一覧と、選択中のグループのテンプレート一覧
+        /// </summary>
+        private void SetListView()
+        {
+            string selected = listView1.SelectedItems.Count > 0 ? listView1.SelectedItems[0].Text : "";
+            List<string> groups = GetGroupNames();
+            listView1.Items.Clear();
+            foreach (string group in groups)
+            {
+                listView1.Items.Add(group);
+            }
+            ucExcelC.SetListView(groups.Contains(selected) ? selected : groups[0]);
+        }
+        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (listView1.SelectedItems.Count > 0)
+            {
+                ucExcelC.SetListView(listView1.SelectedItems[0].Text);
+            }
         }
     }
 }

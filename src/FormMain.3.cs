@@ -28,6 +28,69 @@ namespace Cornucopia
     {
         #region 画面切り替えイベント
         /// <summary>
+        /// 基本データ１　ボタンクリック時の処理
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void buttonBasicData1_Click(object sender, EventArgs e)
+        {
+            ShowBasicData(1);
+        }
+
+        /// <summary>
+        /// 基本データ２　ボタンクリック時の処理
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void buttonBasicData2_Click(object sender, EventArgs e)
+        {
+            ShowBasicData(2);
+        }
+
+        /// <summary>
+        /// 基本データ３　ボタンクリック時の処理
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void buttonBasicData3_Click(object sender, EventArgs e)
+        {
+            ShowBasicData(3);
+        }
+
+        /// <summary>
+        /// 基本データ１～３の画面を表示する
+        /// </summary>
+        /// <param name="basicDataNumber">基本データ番号</param>
+        private void ShowBasicData(int basicDataNumber)
+        {
+            Button[] menuButtons = { buttonBasicData1, buttonBasicData2, buttonBasicData3, buttonMasterData, buttonTemplate, buttonExcel, buttonCustomize, buttonSheetMasterData };
+            foreach (Button button in menuButtons)
+            {
+                button.ForeColor = Color.White;
+                button.BackColor = Color.Gray;
+            }
+            menuButtons[basicDataNumber - 1].ForeColor = BasicForeColor;
+            menuButtons[basicDataNumber - 1].BackColor = BasicBackColor;
+
+            panelBasicData1.Visible = panelBasicData1Ins.Visible = panelBasicData1Upd.Visible = (basicDataNumber == 1);
+            panelBasicData2.Visible = panelBasicData2Ins.Visible = panelBasicData2Upd.Visible = (basicDataNumber == 2);
+            panelBasicData3.Visible = panelBasicData3Ins.Visible = panelBasicData3Upd.Visible = (basicDataNumber == 3);
+
+            panelMasterData.Visible = false;
+            panelTemplate.Visible = false;
+            panelExcel.Visible = false;
+            panelSheetMasterData.Visible = false;
+
+            foreach (UCPanel panel in GetPanels())
+            {
+                panel.Visible = false;
+            }
+            ucBasicData1C.Visible = ucBasicData1R.Visible = (basicDataNumber == 1);
+            ucBasicData2C.Visible = ucBasicData2R.Visible = (basicDataNumber == 2);
+            ucBasicData3C.Visible = ucBasicData3R.Visible = (basicDataNumber == 3);
+        }
+
+        /// <summary>
         /// マスターデータ　ボタンクリック時の処理
         /// </summary>
         /// <param name="sender">FormMain</param>
@@ -322,12 +385,12 @@ namespace Cornucopia
 
             //ListViewリスト呼び出し
             SetListView();
-            ucExcelR.Initialize();
 
             string templeateText = ucExcelC.getSelectedItemName();
             if (templeateText != "")
             {
                 ucExcelR.selectionName = templeateText;
+                ucExcelR.Initialize();
                 ucExcelR.SetLabelTemplateName();
 
                 ucExcelR.SetUCExcelRLayout(templeateText);
@@ -337,6 +400,7 @@ namespace Cornucopia
             else
             {
                 ucExcelR.selectionName = "テンプレート作成用";
+                ucExcelR.Initialize();
                 ucExcelR.SetLabelTemplateName();
 
                 ucExcelR.SetUCExcelRLayout("テンプレート作成用");
@@ -807,6 +871,16 @@ namespace Cornucopia
         #endregion
         #region メニュー
         /// <summary>
+        /// 歯車ボタン　クリック処理（メニューを表示）
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            contextMenuStrip1.Show(button1, new Point(0, button1.Height));
+        }
+
+        /// <summary>
         /// 出力フォルダ　メニュークリック処理
         /// </summary>
         /// <param name="sender">FormMain</param>
@@ -875,7 +949,7 @@ namespace Cornucopia
         /// <param name="e">File</param>
         private void 操作手順書ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(AppDomain.CurrentDomain.BaseDirectory + "\\操作説明書.pdf");
+            Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "操作説明書.pdf"));
         }
 
         /// <summary>
@@ -1113,6 +1187,7 @@ namespace Cornucopia
 
                     ucExcelR.selectionName = "";
                     ucExcelR.SetLabelTemplateName();
+                    ucExcelC.setSelecedItemName("");
 
                     GroupCombo();
                     SetListView();
@@ -1183,6 +1258,369 @@ namespace Cornucopia
                 MessageBox.Show("登録に失敗しました。");
                 log.Error(ex.ToString());
             }
+        }
+
+        /// <summary>
+        /// 基本データ２登録　ボタンクリック処理
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void button7_Click(object sender, EventArgs e)
+        {
+            if (ImportBasicData(fileNameBasicData2, labelBasicData2Reg, 2, false))
+            {
+                fileNameBasicData2 = null;
+            }
+        }
+
+        /// <summary>
+        /// 基本データ３登録　ボタンクリック処理
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void button25_Click(object sender, EventArgs e)
+        {
+            if (ImportBasicData(fileNameBasicData3, labelBasicData3Reg, 3, false))
+            {
+                fileNameBasicData3 = null;
+            }
+        }
+
+        /// <summary>
+        /// 基本データ１更新　ボタンクリック処理
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void button20_Click(object sender, EventArgs e)
+        {
+            if (ImportBasicData(fileNameBasicData1Upd, labelBasicData1Upd, 1, true))
+            {
+                fileNameBasicData1Upd = null;
+            }
+        }
+
+        /// <summary>
+        /// 基本データ２更新　ボタンクリック処理
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void button23_Click(object sender, EventArgs e)
+        {
+            if (ImportBasicData(fileNameBasicData2Upd, labelBasicData2Upd, 2, true))
+            {
+                fileNameBasicData2Upd = null;
+            }
+        }
+
+        /// <summary>
+        /// 基本データ３更新　ボタンクリック処理
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void button4_Click(object sender, EventArgs e)
+        {
+            if (ImportBasicData(fileNameBasicData3Upd, labelBasicData3Upd, 3, true))
+            {
+                fileNameBasicData3Upd = null;
+            }
+        }
+
+        /// <summary>
+        /// 基本データの登録・更新（ファイル・試用回数を確認して取り込む）
+        /// </summary>
+        /// <param name="file">ファイル名</param>
+        /// <param name="label">ファイル名の表示ラベル</param>
+        /// <param name="basicDataNumber">基本データ番号</param>
+        /// <param name="update">true:変更・削除、false:登録</param>
+        /// <returns>ファイルの選択を解除する場合 true</returns>
+        private bool ImportBasicData(string file, Label label, int basicDataNumber, bool update)
+        {
+            if (!CheckSelectedFile(file, label))
+            {
+                return false;
+            }
+
+            try
+            {
+                Cursor current = Cursor.Current;
+                Cursor.Current = Cursors.WaitCursor;
+
+                //DB反映時の整合チェック
+                if (!CommonFunctions.IsAvailable(false))
+                {
+                    label.Text = "ファイルをドロップ";
+                    return true;
+                }
+
+                if (update)
+                {
+                    UpdateData(file, basicDataNumber);
+                }
+                else
+                {
+                    AddData(file, basicDataNumber);
+
+                    DataRow dataRow = DB.getCustomizes(true);
+                    DB.UpdateBasicDataColumns(basicDataNumber, "テキスト", false, true, true, dataRow[basicDataNumber * 2].ToString());
+                }
+
+                RefreshBasicData(basicDataNumber);
+
+                label.Text = "ファイルをドロップ";
+
+                Cursor.Current = current;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("登録に失敗しました。");
+                log.Error(ex.ToString());
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// ファイルが選択され、エクセルファイルであるかを確認する
+        /// </summary>
+        private bool CheckSelectedFile(string file, Label label)
+        {
+            if (file == null)
+            {
+                MessageBox.Show("ファイルを選択してください。");
+                return false;
+            }
+
+            if (!CheckExtension(file))
+            {
+                MessageBox.Show("エクセルファイルではありません。");
+
+                label.Text = "ファイルをドロップ";
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// マスターデータ登録　ボタンクリック処理（同じ名前のマスターデータは置き換える）
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void button10_Click(object sender, EventArgs e)
+        {
+            string file = fileNameMasterData;
+            if (!CheckSelectedFile(file, labelMasterDataReg) || !CommonFunctions.IsAvailable(false))
+            {
+                return;
+            }
+
+            try
+            {
+                DataTable dt = DB.getMasterData(Path.GetFileNameWithoutExtension(file));
+                if (dt.Rows.Count > 0)
+                {
+                    DB.UpdateMasterData(file, Path.GetFileName(file), dt.Rows[0][0].ToString());
+                }
+                else
+                {
+                    DB.ExcelToMasterData(file);
+                }
+
+                ucMasterDataC.Sort();
+
+                labelMasterDataReg.Text = "ファイルをドロップ";
+                fileNameMasterData = null;
+                MessageBox.Show("登録が完了しました。");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("登録に失敗しました。");
+                log.Error(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 出力テンプレート登録　ボタンクリック処理（同じ名前のテンプレートは置き換える）
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void button12_Click(object sender, EventArgs e)
+        {
+            string file = fileNameOutputTemp;
+            string groupName = comboBox1.Text;
+            if (!CheckSelectedFile(file, labelTemplateReg))
+            {
+                return;
+            }
+            if (groupName == "")
+            {
+                MessageBox.Show("グループ名を入力してください。");
+                return;
+            }
+            if (!CommonFunctions.IsAvailable(false))
+            {
+                return;
+            }
+
+            try
+            {
+                DB.GroupAdd(groupName);
+
+                DataTable dt = DB.getOutputTempTable(Path.GetFileName(file));
+                if (dt.Rows.Count > 0)
+                {
+                    DB.UpdateOutputTempData(file, groupName, dt.Rows[0][0].ToString());
+                }
+                else
+                {
+                    DB.ExcelToOutputTemp(file, groupName);
+                }
+
+                ucTemplateC.SetGroupList();
+                RefreshTemplate(groupName);
+
+                labelTemplateReg.Text = "ファイルをドロップ";
+                fileNameOutputTemp = null;
+                MessageBox.Show("登録が完了しました。");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("登録に失敗しました。");
+                log.Error(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// シートマスターデータ登録　ボタンクリック処理（同じ名前のシートマスターデータは置き換える）
+        /// </summary>
+        /// <param name="sender">FormMain</param>
+        /// <param name="e">File</param>
+        private void button28_Click(object sender, EventArgs e)
+        {
+            string file = fileNameSheetMasterData;
+            string genericName = comboBox2.Text;
+            if (!CheckSelectedFile(file, labelSheetMasterDataReg))
+            {
+                return;
+            }
+            if (genericName == "")
+            {
+                MessageBox.Show("総称を入力してください。");
+                return;
+            }
+            if (!CommonFunctions.IsAvailable(false))
+            {
+                return;
+            }
+
+            try
+            {
+                DataTable dt = DB.getSheetMasterData(Path.GetFileNameWithoutExtension(file));
+                if (dt.Rows.Count > 0)
+                {
+                    DB.UpdateSheetMasterData(file, Path.GetFileName(file), genericName, dt.Rows[0][0].ToString());
+                }
+                else
+                {
+                    DB.ExcelToSheetMasterData(file, genericName);
+                }
+
+                ucSheetMasterDataC.Sort();
+                GenericCombo();
+
+                labelSheetMasterDataReg.Text = "ファイルをドロップ";
+                fileNameSheetMasterData = null;
+                MessageBox.Show("登録が完了しました。");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("登録に失敗しました。");
+                log.Error(ex.ToString());
+            }
+        }
+        #endregion
+
+        #region クリアボタンクリック処理
+        /// <summary>
+        /// 基本データ１登録ファイル　クリア
+        /// </summary>
+        private void button9_Click(object sender, EventArgs e)
+        {
+            fileNameBasicData1 = null;
+            labelBasicData1Reg.Text = "ファイルをドロップ";
+        }
+
+        /// <summary>
+        /// 基本データ１更新ファイル　クリア
+        /// </summary>
+        private void button21_Click(object sender, EventArgs e)
+        {
+            fileNameBasicData1Upd = null;
+            labelBasicData1Upd.Text = "ファイルをドロップ";
+        }
+
+        /// <summary>
+        /// 基本データ２登録ファイル　クリア
+        /// </summary>
+        private void button6_Click(object sender, EventArgs e)
+        {
+            fileNameBasicData2 = null;
+            labelBasicData2Reg.Text = "ファイルをドロップ";
+        }
+
+        /// <summary>
+        /// 基本データ２更新ファイル　クリア
+        /// </summary>
+        private void button24_Click(object sender, EventArgs e)
+        {
+            fileNameBasicData2Upd = null;
+            labelBasicData2Upd.Text = "ファイルをドロップ";
+        }
+
+        /// <summary>
+        /// 基本データ３登録ファイル　クリア
+        /// </summary>
+        private void button26_Click(object sender, EventArgs e)
+        {
+            fileNameBasicData3 = null;
+            labelBasicData3Reg.Text = "ファイルをドロップ";
+        }
+
+        /// <summary>
+        /// 基本データ３更新ファイル　クリア
+        /// </summary>
+        private void button5_Click(object sender, EventArgs e)
+        {
+            fileNameBasicData3Upd = null;
+            labelBasicData3Upd.Text = "ファイルをドロップ";
+        }
+
+        /// <summary>
+        /// マスターデータ登録ファイル　クリア
+        /// </summary>
+        private void button11_Click(object sender, EventArgs e)
+        {
+            fileNameMasterData = null;
+            labelMasterDataReg.Text = "ファイルをドロップ";
+        }
+
+        /// <summary>
+        /// 出力テンプレート登録ファイル　クリア
+        /// </summary>
+        private void button13_Click(object sender, EventArgs e)
+        {
+            fileNameOutputTemp = null;
+            labelTemplateReg.Text = "ファイルをドロップ";
+            comboBox1.Text = "";
+        }
+
+        /// <summary>
+        /// シートマスターデータ登録ファイル　クリア
+        /// </summary>
+        private void button29_Click(object sender, EventArgs e)
+        {
+            fileNameSheetMasterData = null;
+            labelSheetMasterDataReg.Text = "ファイルをドロップ";
+            comboBox2.Text = "";
         }
         #endregion
     }

@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -53,6 +55,22 @@ namespace Cornucopia
                 templateName += ".xlsx";
             }
             return Path.Combine(GetOutputPath(), templateName);
+        }
+
+        /// <summary>
+        /// フォルダ・ファイル・アドレスをデスクトップの既定のアプリケーションで開く
+        /// （Mono の関連付けで開けない場合は xdg-open で開く）
+        /// </summary>
+        public static void Open(string path)
+        {
+            try
+            {
+                Process.Start(path);
+            }
+            catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + path + "\"");
+            }
         }
 
         /// <summary>

@@ -463,7 +463,7 @@ namespace Cornucopia
             SQLiteCommand command = conn.CreateCommand();
 
             command.CommandText = "update OutputTemp set SortNo = @SortNo where TempNo = @tempNo";
-            command.Parameters.Add(new SQLiteParameter("@TempNo", tempNo));
+            command.Parameters.Add(new SQLiteParameter("@tempNo", tempNo));
             command.Parameters.Add(new SQLiteParameter("@SortNo", sortNo));
 
             command.ExecuteNonQuery();
@@ -533,7 +533,7 @@ namespace Cornucopia
 
             command.CommandText = "update MasterData set SortNo = @sortNo where masterName = @masterName";
             command.Parameters.Add(new SQLiteParameter("@sortNo", sortNo));
-            command.Parameters.Add(new SQLiteParameter("@mastername", masterName));
+            command.Parameters.Add(new SQLiteParameter("@masterName", masterName));
 
             command.ExecuteNonQuery();
 
@@ -551,7 +551,7 @@ namespace Cornucopia
 
             command.CommandText = "update SheetMasterData set SortNo = @sortNo where masterName = @masterName";
             command.Parameters.Add(new SQLiteParameter("@sortNo", sortNo));
-            command.Parameters.Add(new SQLiteParameter("@mastername", masterName));
+            command.Parameters.Add(new SQLiteParameter("@masterName", masterName));
 
             command.ExecuteNonQuery();
 
@@ -610,7 +610,7 @@ namespace Cornucopia
             command.Parameters.Add(new SQLiteParameter("@registrationDate", DateTime.Now.ToString()));
             command.Parameters.Add(new SQLiteParameter("@masterName", masterName));
             command.Parameters.Add(new SQLiteParameter("@genericName", genericName));
-            command.Parameters.Add(new SQLiteParameter("@SheetName", String.Join("/", sheetNameList.ToArray())));
+            command.Parameters.Add(new SQLiteParameter("@sheetName", String.Join("/", sheetNameList.ToArray())));
             command.Parameters.Add(new SQLiteParameter("@masterNo", masterNo));
 
             command.ExecuteNonQuery();
@@ -1324,7 +1324,7 @@ namespace Cornucopia
             SQLiteCommand command = conn.CreateCommand();
 
             command.CommandText = "insert into Customizes2(SheetMasterName) Values(@SHeetMasterName)";
-            command.Parameters.Add(new SQLiteParameter("@SheetMasterName", sheetMasterName));
+            command.Parameters.Add(new SQLiteParameter("@SHeetMasterName", sheetMasterName));
 
             command.ExecuteNonQuery();
 

@@ -265,7 +265,7 @@ namespace Cornucopia
             //upd
             SQLiteCommand command = conn.CreateCommand();
             command.CommandText = "update OutputTemp set SortNo = @SortNo where TempNo = @tempNo";
-            command.Parameters.Add(new SQLiteParameter("@TempNo", tempNo));
+            command.Parameters.Add(new SQLiteParameter("@tempNo", tempNo));
             command.Parameters.Add(new SQLiteParameter("@SortNo", sortNo));
 
             command.ExecuteNonQuery();
@@ -308,7 +308,7 @@ namespace Cornucopia
             SQLiteCommand command = conn.CreateCommand();
             command.CommandText = "update MasterData set SortNo = @sortNo where masterName = @masterName";
             command.Parameters.Add(new SQLiteParameter("@sortNo", sortNo));
-            command.Parameters.Add(new SQLiteParameter("@mastername", masterName));
+            command.Parameters.Add(new SQLiteParameter("@masterName", masterName));
 
             command.ExecuteNonQuery();
             conn.Close();
@@ -322,7 +322,7 @@ namespace Cornucopia
             SQLiteCommand command = conn.CreateCommand();
             command.CommandText = "update SheetMasterData set SortNo = @sortNo where masterName = @masterName";
             command.Parameters.Add(new SQLiteParameter("@sortNo", sortNo));
-            command.Parameters.Add(new SQLiteParameter("@mastername", masterName));
+            command.Parameters.Add(new SQLiteParameter("@masterName", masterName));
 
             command.ExecuteNonQuery();
             conn.Close();
@@ -372,7 +372,7 @@ namespace Cornucopia
             command.Parameters.Add(new SQLiteParameter("@registrationDate", DateTime.Now.ToString()));
             command.Parameters.Add(new SQLiteParameter("@masterName", masterName));
             command.Parameters.Add(new SQLiteParameter("@genericName", genericName));
-            command.Parameters.Add(new SQLiteParameter("@SheetName", string.Join("/", sheetNames.ToArray())));
+            command.Parameters.Add(new SQLiteParameter("@sheetName", string.Join("/", sheetNames.ToArray())));
             command.Parameters.Add(new SQLiteParameter("@masterNo", masterNo));
             command.ExecuteNonQuery();
             conn.Close();
@@ -414,8 +414,8 @@ namespace Cornucopia
             command.CommandText = "update OutputTemp set TempName = @tempName, TempData = @tempData, GroupName = @groupName where TempNo = @tempNo";
             command.Parameters.Add(new SQLiteParameter("@tempName", Path.GetFileName(excelFileName)));//ファイル名だけ取得
             command.Parameters.Add(new SQLiteParameter("@tempData", bs));
-            command.Parameters.Add(new SQLiteParameter("@GroupName", groupName));
-            command.Parameters.Add(new SQLiteParameter("@TempNo", tempNo));
+            command.Parameters.Add(new SQLiteParameter("@groupName", groupName));
+            command.Parameters.Add(new SQLiteParameter("@tempNo", tempNo));
 
             command.ExecuteNonQuery();
 

@@ -887,7 +887,7 @@ namespace Cornucopia
         /// <param name="e">File</param>
         private void ダウンロードフォルダToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(CommonFunctions.GetOutputPath());
+            CommonFunctions.Open(CommonFunctions.GetOutputPath());
         }
 
 
@@ -939,7 +939,7 @@ namespace Cornucopia
         /// <param name="e">File</param>
         private void サポートセンターToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://support.example/cornucopia-help.htm");
+            CommonFunctions.Open("http://support.example/cornucopia-help.htm");
         }
 
         /// <summary>
@@ -949,7 +949,7 @@ namespace Cornucopia
         /// <param name="e">File</param>
         private void 操作手順書ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "操作説明書.pdf"));
+            CommonFunctions.Open(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "操作説明書.pdf"));
         }
 
         /// <summary>

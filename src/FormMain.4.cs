@@ -1,7 +1,6 @@
 using log4net;
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -75,7 +74,7 @@ namespace Cornucopia
         private void OpenDownloadFile(string path)
         {
             lastUpdateTimeList[Path.GetFileName(path)] = File.GetLastWriteTime(path);
-            Process.Start(path);
+            CommonFunctions.Open(path);
         }
 
         /// <summary>

@@ -40,10 +40,13 @@ namespace NetOffice.ExcelApi
         /// <summary>ブックを開く</summary>
         public Workbook Open(string fileName)
         {
+            MemoryStream data = new MemoryStream();
             using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                return Register(new Workbook(new XLWorkbook(fs)));
+                fs.CopyTo(data);
             }
+            data.Position = 0;
+            return Register(new Workbook(new XLWorkbook(data)));
         }
 
         /// <summary>新しいブック（シート1枚）を作成する</summary>

@@ -671,6 +671,8 @@ namespace Cornucopia
             this.panelExcel.Controls.Add(this.listView1);
             this.panelExcel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelExcel.Name = "panelExcel";
+            this.panelExcel.Padding = new System.Windows.Forms.Padding(8);
+            this.panelExcel.Size = new System.Drawing.Size(300, 692);
             this.panelExcel.TabIndex = 33;
             this.panelExcel.Visible = false;
             // 
@@ -683,10 +685,9 @@ namespace Cornucopia
             this.listView1.FullRowSelect = true;
             this.listView1.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.listView1.HideSelection = false;
-            this.listView1.Location = new System.Drawing.Point(8, 8);
+            this.listView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.listView1.MultiSelect = false;
             this.listView1.Name = "listView1";
-            this.listView1.Size = new System.Drawing.Size(284, 600);
             this.listView1.TabIndex = 34;
             this.listView1.UseCompatibleStateImageBehavior = false;
             this.listView1.View = System.Windows.Forms.View.Details;

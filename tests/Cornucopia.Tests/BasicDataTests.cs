@@ -99,6 +99,28 @@ namespace Cornucopia.Tests
         }
 
         [Fact]
+        public void SavedDataEditDownloadIsOfferedAndApplied()
+        {
+            using (TestEnvironment env = new TestEnvironment())
+            {
+                FormMain form = env.StartForm();
+                DropAndClick(form, "textBox_DragDrop2", env.CreateExcel("部署.xlsx", new object[] { "部署" }, new object[] { "総務" }, new object[] { "経理" }), "button7_Click");
+                UCBasicDataC columns = TestEnvironment.Get<UCBasicDataC>(form, "ucBasicData2C");
+                TestEnvironment.Call(columns, "ButtonDataEdit_Click", columns, EventArgs.Empty);
+
+                string download = Path.Combine(env.Downloads, "基本データ2_変更削除.xlsx");
+                object[][] edited = TestEnvironment.ReadSheet(download, "Sheet1").Select(r => r.Cast<object>().ToArray()).ToArray();
+                edited.First(r => (string)r[4] == "総務")[3] = "削除";
+                File.Copy(env.CreateExcel("edited.xlsx", edited), download, true);
+                TestEnvironment.Get<Dictionary<string, DateTime>>(form, "lastUpdateTimeList")["基本データ2_変更削除.xlsx"] = DateTime.Now.AddHours(-1);
+                TestEnvironment.Call(form, "watcher_Renamed", null, new RenamedEventArgs(WatcherChangeTypes.Renamed, env.Downloads, "基本データ2_変更削除.xlsx", "~tmp.xlsx"));
+
+                Assert.Equal(new[] { "経理" }, Column(2, "部署"));
+                Assert.Contains("基本データ2に変更・削除の更新をしますか？", env.Messages);
+            }
+        }
+
+        [Fact]
         public void ColumnSettingsAreSavedAndLimitRefinedDownload()
         {
             using (TestEnvironment env = new TestEnvironment())

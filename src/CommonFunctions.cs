@@ -36,6 +36,21 @@ namespace Cornucopia
         }
 
         /// <summary>
+        /// ドラッグした項目をドロップした位置へ移動する（リストビューの並び替え）
+        /// </summary>
+        public static void MoveDroppedListViewItem(ListView listView, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(typeof(ListViewItem)))
+            {
+                ListViewItem dragItem = (ListViewItem)e.Data.GetData(typeof(ListViewItem));
+                System.Drawing.Point pt = listView.PointToClient(new System.Drawing.Point(e.X, e.Y));
+                int insertPos = listView.Items.IndexOf(listView.GetItemAt(pt.X, pt.Y));
+                listView.Items.Remove(dragItem);
+                listView.Items.Insert(insertPos == -1 ? listView.Items.Count : insertPos, dragItem).Selected = true;
+            }
+        }
+
+        /// <summary>
         /// ダウンロードフォルダ（無ければ作成する）
         /// </summary>
         public static string GetOutputPath()

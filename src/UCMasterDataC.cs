@@ -136,22 +136,7 @@ namespace Cornucopia
 
         private void listView1_DragDrop(object sender, DragEventArgs e)
         {
-            if (e.Data.GetDataPresent(typeof(ListViewItem)))
-            {
-                ListViewItem dragItem = (ListViewItem)e.Data.GetData(typeof(ListViewItem));
-                Point pt = listView1.PointToClient(new Point(e.X, e.Y));
-                int insertPos = listView1.Items.IndexOf(listView1.GetItemAt(pt.X, pt.Y));
-                if (insertPos == -1)
-                {
-                    insertPos = listView1.Items.Count;
-                }
-                else if (insertPos > dragItem.Index)
-                {
-                    insertPos++;
-                }
-                listView1.Items.Insert(insertPos, dragItem.Text).Selected = true;
-                listView1.Items.Remove(dragItem);
-            }
+            CommonFunctions.MoveDroppedListViewItem(listView1, e);
         }
 
         private void ListView1_SelectedIndexChanged(object sender, EventArgs e)

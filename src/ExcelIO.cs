@@ -106,7 +106,7 @@ namespace Cornucopia
         }
 
         /// <summary>
-        /// テンプレート作成用のブック（基本データ・マスターデータを1シートずつ）を出力する
+        /// テンプレート作成用のブック（基本データ・マスターデータを1シートずつ）を出力して表示する
         /// </summary>
         public static void OutputCreateTempExcel(string pathName, string[] basicNameArray, List<string> masterNameList, string[] refileWhereArray, Dictionary<string, string>[] refileKeyArray)
         {
@@ -140,6 +140,9 @@ namespace Cornucopia
                 application.Quit();
                 application.Dispose();
             }
+
+            // 作成したブックを表示する
+            CommonFunctions.Open(pathName);
         }
 
         /// <summary>

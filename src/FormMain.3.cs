@@ -1173,6 +1173,7 @@ namespace Cornucopia
                 try
                 {
                     DB.DeleteData("OutputTemp", " TempName <> 'テンプレート作成用'");
+                    DB.DeleteData("SearchItems", " TemplateNo not in (select TempNo from OutputTemp)");
                     DB.DeleteData("Groups", " GroupName <> 'その他'");
 
                     DB.UpdateSqliteSequence("OutputTemp", 1);

@@ -160,15 +160,19 @@ namespace Cornucopia
         }
 
         /// <summary>
-        /// A1セルの項目の候補（基本データの項目名）。未設定の場合は1列目の項目名
+        /// A1セルの項目の候補（A1セルの項目は1列目のため、1列目の項目名）。未設定の場合は1列目の項目名
         /// </summary>
         private static void SetA1CellComboBox(ComboBox comboBox, int basicDataNumber, string cellA1)
         {
             comboBox.Items.Clear();
             foreach (DataRow dr in DB.getBasicDataColumns(basicDataNumber, false, false, true).Rows)
             {
+                if (dr[(int)BasicDataColumnRow.ColumnNo].ToString() != "1")
+                {
+                    continue;
+                }
                 comboBox.Items.Add(dr[(int)BasicDataColumnRow.ColumnName].ToString());
-                if (cellA1 == "" && dr[(int)BasicDataColumnRow.ColumnNo].ToString() == "1")
+                if (cellA1 == "")
                 {
                     cellA1 = dr[(int)BasicDataColumnRow.ColumnName].ToString();
                 }

@@ -7,6 +7,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ClosedXML.Excel;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 using NetOffice.ExcelApi.Enums;
 
 namespace NetOffice.ExcelApi
@@ -45,8 +47,28 @@ namespace NetOffice.ExcelApi
             {
                 fs.CopyTo(data);
             }
+            SetDefaultPatternType(data);
             data.Position = 0;
             return Register(new Workbook(new XLWorkbook(data)));
+        }
+
+        /// <summary>
+        /// patternType の無い塗りつぶし（openpyxl などが書く。Excel は「なし」として開く）を「なし」にする。
+        /// ClosedXML はこれを保存できないため
+        /// </summary>
+        private static void SetDefaultPatternType(MemoryStream data)
+        {
+            using (SpreadsheetDocument document = SpreadsheetDocument.Open(data, true))
+            {
+                WorkbookStylesPart styles = document.WorkbookPart.WorkbookStylesPart;
+                if (styles != null)
+                {
+                    foreach (PatternFill fill in styles.Stylesheet.Descendants<PatternFill>().Where(fill => fill.PatternType == null))
+                    {
+                        fill.PatternType = PatternValues.None;
+                    }
+                }
+            }
         }
 
         /// <summary>新しいブック（シート1枚）を作成する</summary>

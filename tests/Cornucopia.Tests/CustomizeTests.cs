@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -47,6 +48,25 @@ namespace Cornucopia.Tests
                 Assert.Equal(Color.FromArgb(150, 133, 143).ToArgb(), TestEnvironment.Get<Button>(form, "buttonBasicData1").BackColor.ToArgb());
                 Assert.Equal(9F, TestEnvironment.Get<Button>(form, "buttonBasicData1").Font.Size);
                 Assert.StartsWith("HG丸ｺﾞｼｯｸM-PRO,9,True", DBLocal.getCustomizes()[(int)CustomizesRow.BigFontSize].ToString().Replace(form.Font.Name, "HG丸ｺﾞｼｯｸM-PRO"));
+            }
+        }
+
+        [Fact]
+        public void A1KeyFieldOffersOnlyTheFirstColumnWhoseNameItSaves()
+        {
+            using (TestEnvironment env = new TestEnvironment())
+            {
+                FormMain form = env.StartForm();
+                TestEnvironment.Set(form, "fileNameBasicData1", env.CreateExcel("顧客.xlsx", new object[] { "Code", "Name" }, new object[] { "C001", "山田" }));
+                TestEnvironment.Call(form, "button8_Click", form, EventArgs.Empty);
+                TestEnvironment.Call(form, "buttonCustomize_Click", form, EventArgs.Empty);
+                UCCustomizeR customize = TestEnvironment.Get<UCCustomizeR>(form, "ucCustomizeR");
+                ComboBox a1 = TestEnvironment.Get<ComboBox>(customize, "comboBoxA1Cell1");
+                Assert.Equal(new[] { "Code" }, a1.Items.Cast<string>());
+
+                a1.Text = "顧客コード";
+                TestEnvironment.Call(customize, "ButtonSave_Click", customize, EventArgs.Empty);
+                Assert.Equal(new[] { "顧客コード", "Name" }, DB.getBasicDataColumns(1, false, false, true).Rows.Cast<DataRow>().Select(row => row[(int)BasicDataColumnRow.ColumnName].ToString()));
             }
         }
 

@@ -4,6 +4,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 using Xunit;
 
 namespace Cornucopia.Tests
@@ -32,11 +34,17 @@ namespace Cornucopia.Tests
             TestEnvironment.Get<ComboBox>(form, "comboBox2").Text = "部署";
             TestEnvironment.Call(form, "button28_Click", form, EventArgs.Empty);
 
-            TestEnvironment.Set(form, "fileNameOutputTemp", env.CreateWorkbook("請求書.xlsx", new Dictionary<string, object[][]>
+            string template = env.CreateWorkbook("請求書.xlsx", new Dictionary<string, object[][]>
             {
                 { "表紙", new[] { new object[] { "請求書" } } }, { "基本データ1", new[] { new object[] { "古いデータ" } } },
                 { "単価表", new object[0][] }, { "部署⇒", new object[0][] }
-            }));
+            });
+            // openpyxl などが書く、patternType の無い塗りつぶしを持つテンプレートにする
+            using (SpreadsheetDocument document = SpreadsheetDocument.Open(template, true))
+            {
+                document.WorkbookPart.WorkbookStylesPart.Stylesheet.Descendants<PatternFill>().First().PatternType = null;
+            }
+            TestEnvironment.Set(form, "fileNameOutputTemp", template);
             TestEnvironment.Get<ComboBox>(form, "comboBox1").Text = "その他";
             TestEnvironment.Call(form, "button12_Click", form, EventArgs.Empty);
 
@@ -117,6 +125,7 @@ namespace Cornucopia.Tests
                 Assert.Equal(5, TestEnvironment.ReadSheet(output, "基本データ1").Length);
                 Assert.Empty(TestEnvironment.ReadSheet(output, "基本データ3"));
                 Assert.Equal("A", TestEnvironment.ReadSheet(output, "単価表")[1][0]);
+                Assert.Equal(new[] { output }, env.Opened());
             }
         }
 

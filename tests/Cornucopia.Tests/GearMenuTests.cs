@@ -20,6 +20,8 @@ namespace Cornucopia.Tests
                 TestEnvironment.Set(form, "fileNameOutputTemp", env.CreateExcel("請求書.xlsx", new object[] { "請求書" }));
                 TestEnvironment.Get<ComboBox>(form, "comboBox1").Text = "経理";
                 TestEnvironment.Call(form, "button12_Click", form, EventArgs.Empty);
+                DB.AddSearchItem("1", 1, 1, "顧客ID");
+                DB.AddSearchItem("2", 1, 1, "顧客ID");
 
                 env.Answers.Enqueue(DialogResult.Cancel);
                 TestEnvironment.Call(form, "基本データ1ToolStripMenuItem_Click", form, EventArgs.Empty);
@@ -35,6 +37,8 @@ namespace Cornucopia.Tests
                 Assert.Equal(0, DB.getMasterData().Rows.Count);
                 Assert.Equal("テンプレート作成用", DB.getOutputTempTable().Rows[0][(int)OutputTempRow.TempName]);
                 Assert.Equal(1, DB.getGroups().Rows.Count);
+                Assert.Equal(1, DB.getSearchItems("1").Rows.Count);
+                Assert.Equal(0, DB.getSearchItems("2").Rows.Count);
                 TestEnvironment.Call(form, "buttonExcel_Click", form, EventArgs.Empty);
                 Assert.Equal("テンプレート作成用", TestEnvironment.Get<UCExcelR>(form, "ucExcelR").selectionName);
             }

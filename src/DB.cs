@@ -72,11 +72,16 @@ namespace Cornucopia
             //帳票を格納するデータレコードを作成
             DataTable dataTable = new DataTable();
 
-            //帳票を取得
-            adapter.Fill(dataTable);
-
-            //コネクションをクローズ
-            conn.Close();
+            try
+            {
+                //帳票を取得
+                adapter.Fill(dataTable);
+            }
+            finally
+            {
+                //コネクションをクローズ
+                conn.Close();
+            }
 
             log.Info("getDataTable End");
 
@@ -420,7 +425,7 @@ namespace Cornucopia
 
             SQLiteCommand command = conn.CreateCommand();
 
-            command.CommandText = "update Customizes set BasicName1 = @BasicName1, CellA1 = @CellA1, BasicName2 = @BasicName2, CellA2 = @CellA2, BasicName3 = @BasicName3, CellA3 = @CellA3, MasterName = @MasterName, TemplateName = @TemplateName, ExcelName = @ExcelName, CustomizeName = @CustomizeName, SystemName1 = @SystemName1, SystemName2 = @SystemName2, SystemNameFont1 = @SystemNameFont1, SystemNameFont2 = @SystemNameFont2, SystemNameFontSize1 = @SystemNameFontSize1, SystemNameFontSize2 = @SystemNameFontSize2, SystemNameForeColor = @SystemNameForeColor, SystemNameBackColor = @SystemNameBackColor, BigFontSize = @BigFontSize, SmallFontSize = @SmallFontSize, ButtonSize = @ButtonSize, BasicForeColor = @BasicForeColor, BasicBackColor = @BasicBackColor";
+            command.CommandText = "update Customizes set BasicName1 = @BasicName1, CellA1 = @CellA1, BasicName2 = @BasicName2, CellA2 = @CellA2, BasicName3 = @BasicName3, CellA3 = @CellA3, MasterName = @MasterName, TemplateName = @TemplateName, ExcelName = @ExcelName, CustomizeName = @CustomizeName, SystemName1 = @SystemName1, SystemName2 = @SystemName2, SystemNameFont1 = @SystemNameFont1, SystemNameFont2 = @SystemNameFont2, SystemNameFontSize1 = @SystemNameFontSize1, SystemNameFontSize2 = @SystemNameFontSize2, SystemNameForeColor = @SystemNameForeColor, SystemNameBackColor = @SystemNameBackColor, BigFontSize = @BigFontSize, SmallFontSize = @SmallFontSize, ButtonSize = @ButtonSize, BasicForeColor = @BasicForeColor, BasicBackColor = @BasicBackColor where CustomizeNo = (select max(CustomizeNo) from Customizes)";
             command.Parameters.Add(new SQLiteParameter("@BasicName1", BasicName1));
             command.Parameters.Add(new SQLiteParameter("@CellA1", CellA1));
             command.Parameters.Add(new SQLiteParameter("@BasicName2", BasicName2));
@@ -967,10 +972,14 @@ namespace Cornucopia
                         columnNo = int.Parse(queryMaxCommand.ExecuteScalar().ToString());
                     }
 
-                    //カラムIDが有ったら追加。
+                    //カラムIDが有ったら追加。（無い列は Column0 として読み飛ばす）
                     if (columnNo != 0)
                     {
                         idList.Add("Column" + columnNo);
+                    }
+                    else
+                    {
+                        idList.Add("Column0");
                     }
 
                 }
@@ -979,7 +988,7 @@ namespace Cornucopia
                 List<string> SearchCheckList = new List<string>();
                 foreach (DataRow dr in basicDataColumnDataTable.Rows)
                 {
-                    if (!(bool)dr[6] && (bool)dr[3])
+                    if (!(bool)dr[6] && (bool)dr[3] && idList.Contains("Column" + dr[0]))
                     {
                         SearchCheckList.Add("Column" + dr[0]);
                     }
@@ -996,6 +1005,10 @@ namespace Cornucopia
                     //excelの1行取得
                     for (int j = 1; j <= idList.Count; j++)
                     {
+                        if (idList[j - 1] == "Column0")
+                        {
+                            continue;
+                        }
 
                         if (inputExcel[i, j] != null)
                         {
@@ -1039,7 +1052,7 @@ namespace Cornucopia
 
                     if (updateCount == 0 && sqlValuesList[0] != "''")
                     {
-                        SQLiteCommand createDataCommand = new SQLiteCommand("insert into BasicData" + basicDataNumber + "(RegistrationDate, FileName, " + String.Join(",", idList.ToArray()) + ") values ('" + DateTime.Now.ToString() + "', '" + escapeSql(Path.GetFileName(fileName)) + "', " + String.Join(",", sqlValuesList.ToArray()) + ");", conn);
+                        SQLiteCommand createDataCommand = new SQLiteCommand("insert into BasicData" + basicDataNumber + "(RegistrationDate, FileName, " + String.Join(",", idList.Where(id => id != "Column0").ToArray()) + ") values ('" + DateTime.Now.ToString() + "', '" + escapeSql(Path.GetFileName(fileName)) + "', " + String.Join(",", sqlValuesList.ToArray()) + ");", conn);
                         createDataCommand.ExecuteNonQuery();
                     }
                 }
@@ -1111,10 +1124,14 @@ namespace Cornucopia
                         columnNo = int.Parse(queryMaxCommand.ExecuteScalar().ToString());
                     }
 
-                    //カラムIDが有ったら追加。
+                    //カラムIDが有ったら追加。（無い列は Column0 として読み飛ばす）
                     if (columnNo != 0)
                     {
                         idList.Add("Column" + columnNo);
+                    }
+                    else
+                    {
+                        idList.Add("Column0");
                     }
 
                 }
@@ -1130,11 +1147,11 @@ namespace Cornucopia
                     List<string> sqlValuesList = new List<string>();
 
                     //シリアルナンバー
-                    string serialNumber = "'" + inputExcel[i, 1].ToString().Replace("'", "''") + "'";
+                    string serialNumber = "'" + Convert.ToString(inputExcel[i, 1]).Replace("'", "''") + "'";
                     //変更前カラム
-                    string retSerialNumber = inputExcel[i, 2].ToString();
+                    string retSerialNumber = Convert.ToString(inputExcel[i, 2]);
                     //処理区分
-                    string treatment = "'" + inputExcel[i, 3].ToString() + "'";
+                    string treatment = "'" + Convert.ToString(inputExcel[i, 3]) + "'";
 
                     //excelの1行取得
                     for (int j = 1; j < 5; j++)

@@ -39,8 +39,14 @@ namespace Cornucopia
 
             SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, conn);
             DataTable table = new System.Data.DataTable();
-            adapter.Fill(table);
-            conn.Close();
+            try
+            {
+                adapter.Fill(table);
+            }
+            finally
+            {
+                conn.Close();
+            }
 
             return table;
         }
@@ -55,8 +61,14 @@ namespace Cornucopia
             command.Parameters.AddRange(parameters);
             SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
             DataTable table = new System.Data.DataTable();
-            adapter.Fill(table);
-            conn.Close();
+            try
+            {
+                adapter.Fill(table);
+            }
+            finally
+            {
+                conn.Close();
+            }
 
             return table;
         }
@@ -202,7 +214,8 @@ namespace Cornucopia
                 + ", CustomizeName = @CustomizeName, SystemName1 = @SystemName1, SystemName2 = @SystemName2, SystemNameFont1 = @SystemNameFont1"
                 + ", SystemNameFont2 = @SystemNameFont2, SystemNameFontSize1 = @SystemNameFontSize1, SystemNameFontSize2 = @SystemNameFontSize2"
                 + ", SystemNameForeColor = @SystemNameForeColor, SystemNameBackColor = @SystemNameBackColor, BigFontSize = @BigFontSize, SmallFontSize = @SmallFontSize"
-                + ", ButtonSize = @ButtonSize, BasicForeColor = @BasicForeColor, BasicBackColor = @BasicBackColor";
+                + ", ButtonSize = @ButtonSize, BasicForeColor = @BasicForeColor, BasicBackColor = @BasicBackColor"
+                + " where CustomizeNo = (select max(CustomizeNo) from Customizes)";
             command.Parameters.Add(new SQLiteParameter("@BasicName1", BasicName1));
             command.Parameters.Add(new SQLiteParameter("@CellA1", CellA1));
             command.Parameters.Add(new SQLiteParameter("@BasicName2", BasicName2));

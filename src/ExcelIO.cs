@@ -68,6 +68,8 @@ namespace Cornucopia
             File.WriteAllBytes(pathName, DB.getOutputTempExcel(outFormat));
 
             Excel.Application application = new Excel.Application();
+            // 上書きの確認を表示しない（非表示の Excel では応答できない）
+            application.DisplayAlerts = false;
             try
             {
                 Excel.Workbook book = application.Workbooks.Open(pathName);
@@ -111,6 +113,7 @@ namespace Cornucopia
         public static void OutputCreateTempExcel(string pathName, string[] basicNameArray, List<string> masterNameList, string[] refileWhereArray, Dictionary<string, string>[] refileKeyArray)
         {
             Excel.Application application = new Excel.Application();
+            application.DisplayAlerts = false;
             try
             {
                 Excel.Workbook book = application.Workbooks.Add();
@@ -193,6 +196,7 @@ namespace Cornucopia
             DataTable data = GetBasicData(basicDataNumber, refineWhere, out columns);
 
             Excel.Application application = new Excel.Application();
+            application.DisplayAlerts = false;
             try
             {
                 Excel.Workbook book = application.Workbooks.Add();
@@ -249,12 +253,20 @@ namespace Cornucopia
         {
             string tempFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".xlsx");
             File.WriteAllBytes(tempFile, excelData);
+            Excel.Workbook book = null;
             try
             {
-                Excel.Workbook book = application.Workbooks.Open(tempFile);
+                book = application.Workbooks.Open(tempFile);
                 Excel.Worksheet source = (Excel.Worksheet)book.Worksheets[sheetName ?? (object)1];
                 Excel.Range used = source.UsedRange;
-                object[,] values = (object[,])used.Value;
+                object value = used.Value;
+                object[,] values = value as object[,];
+                if (values == null)
+                {
+                    // 1セル（空のシートを含む）の値は配列でない
+                    values = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+                    values[1, 1] = value;
+                }
 
                 target.Cells.ClearContents();
                 for (int r = 1; r <= values.GetLength(0); r++)
@@ -264,10 +276,13 @@ namespace Cornucopia
                         target.Cells[used.Row + r - 1, used.Column + c - 1].Value = values[r, c];
                     }
                 }
-                book.Close();
             }
             finally
             {
+                if (book != null)
+                {
+                    book.Close();
+                }
                 File.Delete(tempFile);
             }
         }

@@ -190,6 +190,8 @@ namespace Cornucopia
             }
             if (liberr == 0)
             {
+                this.StartPosition = FormStartPosition.Manual;
+                this.Location = new Point(x, y);
                 this.Size = new Size(w, h);
                 splitContainer1.SplitterDistance = split[0];
                 splitContainer2.SplitterDistance = split[1];

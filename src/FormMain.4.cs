@@ -78,13 +78,21 @@ namespace Cornucopia
         }
 
         /// <summary>
-        /// 登録済みのエクセルをダウンロードフォルダに書き出して開く
+        /// 登録済みのエクセルをダウンロードフォルダに書き出して開く（開いたままのファイルなどで書き出せない場合はメッセージを表示）
         /// </summary>
         private void DownloadExcel(string fileName, byte[] excelData)
         {
-            string path = Path.Combine(CommonFunctions.GetOutputPath(), fileName);
-            File.WriteAllBytes(path, excelData);
-            OpenDownloadFile(path);
+            try
+            {
+                string path = Path.Combine(CommonFunctions.GetOutputPath(), fileName);
+                File.WriteAllBytes(path, excelData);
+                OpenDownloadFile(path);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("ダウンロードに失敗しました。");
+                log.Error(ex.ToString());
+            }
         }
 
         /// <summary>

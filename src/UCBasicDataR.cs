@@ -65,6 +65,10 @@ namespace Cornucopia
         /// </summary>
         public void SetUCExcelFlowLayoutPanel()
         {
+            foreach (UCExcelFlowLayoutPanel panel in refinePanelList)
+            {
+                panel.Dispose();
+            }
             flowLayoutPanel1.Controls.Clear();
             refinePanelList.Clear();
             AddRefinePanel().addUcPanelEvent += UcExcelFlowLayoutPanel_AddUcPanel;

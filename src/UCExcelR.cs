@@ -16,7 +16,7 @@ namespace Cornucopia
         private List<string> sheetMasterNameList;
         private List<string> sheetMasterNameListG;
         private List<string> sheetMasterNameListS;
-        private List<ComboBox> sheetNameComboList;
+        private List<ComboBox> sheetNameComboList = new List<ComboBox>();
         private string[] basicNameArray;
 
         private List<UCExcelFlowLayoutPanel> refinePanelList1 = new List<UCExcelFlowLayoutPanel>();

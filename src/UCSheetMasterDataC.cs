@@ -86,18 +86,18 @@ namespace Cornucopia
             for (int i = 0; i < rows.Length; i++)
             {
                 string name = rows[i][1].ToString();
-                if (searchStr != "")
-                {
-                    //検索処理
-                    if (!new Regex("^" + Regex.Escape(searchStr).Replace("\\*", ".*") + "$").IsMatch(name))
-                    {
-                        continue;
-                    }
-                }
                 int x = name.LastIndexOf(".");
                 if (x != -1)
                 {
                     name = name.Substring(0, x);
+                }
+                if (searchStr != "")
+                {
+                    //検索処理（表示する拡張子なしの名前で照合する）
+                    if (!new Regex("^" + Regex.Escape(searchStr).Replace("\\*", ".*") + "$").IsMatch(name))
+                    {
+                        continue;
+                    }
                 }
                 string daisuu = rows[i][5].ToString();
 

@@ -174,6 +174,11 @@ namespace Cornucopia
                     this.textBox2.Text = "";
                     return;
                 }
+                if (this.textBox2.Text == "")
+                {
+                    MessageBox.Show("グループ名を入力してください。");
+                    return;
+                }
                 DB.UpdateGroupName(this.textBox2.Text, this.listView1.SelectedItems[0].Text);
                 DB.UpdateOutputTempGroupName(this.textBox2.Text, null, this.listView1.SelectedItems[0].Text);
                 this.listView1.SelectedItems[0].Text = this.textBox2.Text;

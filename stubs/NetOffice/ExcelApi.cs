@@ -23,6 +23,9 @@ namespace NetOffice.ExcelApi
 
         public Workbooks Workbooks { get; private set; }
 
+        /// <summary>確認メッセージを表示するか（代替は確認メッセージを表示しない）</summary>
+        public bool DisplayAlerts { get; set; }
+
         public void Quit()
         {
             Workbooks.CloseAll();
@@ -273,7 +276,7 @@ namespace NetOffice.ExcelApi
         }
 
         /// <summary>
-        /// 値。取得は Excel と同じく添字 1 からの object[,]（空のセルは null、日付は DateTime）。
+        /// 値。取得は Excel と同じく添字 1 からの object[,]、1セルの範囲はその値（空のセルは null、日付は DateTime）。
         /// 設定は範囲の全セルに同じ値を書き込む（null は消去）。
         /// </summary>
         public object Value
@@ -292,7 +295,7 @@ namespace NetOffice.ExcelApi
                         values[r, c] = value is string && (string)value == "" ? null : value;
                     }
                 }
-                return values;
+                return rows == 1 && columns == 1 ? values[1, 1] : values;
             }
             set
             {

@@ -48,6 +48,10 @@ namespace Cornucopia.Tests
 
                 Assert.Equal(new[] { "C001", "C002", "C003", "C004" }, Column(1, "顧客ID"));
                 Assert.Equal("佐藤花子", Column(1, "氏名")[1]);
+
+                // 更新キーの列が無いファイルは追加として登録する
+                DropAndClick(form, "textBox_DragDrop1", env.CreateExcel("顧客3.xlsx", new object[] { "氏名" }, new object[] { "伊藤" }), "button8_Click");
+                Assert.Equal(new[] { "山田", "佐藤花子", "鈴木", "高橋", "伊藤" }, Column(1, "氏名"));
             }
         }
 
@@ -90,6 +94,8 @@ namespace Cornucopia.Tests
                 edited[apple][3] = "変更";
                 edited[apple][5] = "120";
                 edited[grape][3] = "削除";
+                // SerialNumber の無い行（追加した行）は読み飛ばす
+                edited = edited.Take(1).Concat(new[] { new object[] { "", "", "", "", "なし", "50" } }).Concat(edited.Skip(1)).ToArray();
                 TestEnvironment.Set(form, "fileNameBasicData3Upd", env.CreateExcel("基本データ3_変更削除.xlsx", edited));
                 TestEnvironment.Call(form, "button4_Click", form, EventArgs.Empty);
 
@@ -165,6 +171,15 @@ namespace Cornucopia.Tests
 
                 Assert.Equal(100, DB.getBasicDataColumns(1, false).Rows.Count);
                 Assert.Equal("100", Column(1, "項目100")[0]);
+
+                // 登録できなかった列の後ろの値は、それぞれの列に入る
+                DropAndClick(form, "textBox_DragDrop1", env.CreateExcel("追加.xlsx", new object[] { "新項目", "項目2" }, new object[] { "x", "2b" }), "button8_Click");
+                Assert.Equal(new[] { "2", "2b" }, Column(1, "項目2"));
+                string serial = DB.getBasicData2(1, null, "SerialNumber").Rows[1]["SerialNumber"].ToString();
+                TestEnvironment.Set(form, "fileNameBasicData1Upd", env.CreateExcel("更新.xlsx", new object[] { "SerialNumber", "登録日", "ファイル名", "処理区分", "新項目", "項目3" },
+                    new object[] { serial, "", "", "変更", "y", "3c" }));
+                TestEnvironment.Call(form, "button20_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "3", "3c" }, Column(1, "項目3"));
             }
         }
     }

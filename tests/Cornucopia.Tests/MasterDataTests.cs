@@ -52,6 +52,12 @@ namespace Cornucopia.Tests
                 string download = Path.Combine(env.Downloads, "単価表.xlsx");
                 Assert.Equal(DB.getMasterDataExcel("単価表.xlsx"), File.ReadAllBytes(download));
                 Assert.Equal(new[] { download }, env.Opened());
+                // 開いたままで書き出せないファイルは、失敗を知らせる
+                using (new FileStream(download, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    TestEnvironment.Call(detail, "ButtonDownload_Click", detail, EventArgs.Empty);
+                }
+                Assert.Contains("ダウンロードに失敗しました。", env.Messages);
 
                 env.CreateExcel("changed.xlsx", new object[] { "コード", "改訂" });
                 File.Copy(Path.Combine(env.Folder, "changed.xlsx"), download, true);

@@ -642,7 +642,7 @@ namespace Cornucopia
             }
             if (beforeGroupName != null)
             {
-                sql += " GroupName = @beforeGroupName";
+                sql += (tempNo != null ? " and" : "") + " GroupName = @beforeGroupName";
             }
             command.CommandText = sql;
             command.Parameters.Add(new SQLiteParameter("@GroupName", groupName));

@@ -401,7 +401,7 @@ namespace Cornucopia
             SQLiteCommand command = conn.CreateCommand();
             string sql = "update OutputTemp set GroupName = @GroupName where";
             if (tempNo != null) sql += " TempNo = @TempNo";
-            if (beforeGroupName != null) sql += " GroupName = @beforeGroupName";
+            if (beforeGroupName != null) sql += (tempNo != null ? " and" : "") + " GroupName = @beforeGroupName";
             command.CommandText = sql;
             command.Parameters.Add(new SQLiteParameter("@GroupName", groupName));
             command.Parameters.Add(new SQLiteParameter("@TempNo", tempNo));

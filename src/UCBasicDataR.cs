@@ -115,6 +115,7 @@ namespace Cornucopia
         {
             flowLayoutPanel1.Controls.Remove((Control)sender);
             refinePanelList.Remove((UCExcelFlowLayoutPanel)sender);
+            ((Control)sender).Dispose();
             if (refinePanelList.Count > 1)
             {
                 refinePanelList[refinePanelList.Count - 1].buttonVisible(false, true);

@@ -779,6 +779,10 @@ namespace Cornucopia
         /// </summary>
         public void Initialize()
         {
+            foreach (List<UCExcelFlowLayoutPanel> list in new[] { refinePanelList1, refinePanelList11, refinePanelList12, refinePanelList2, refinePanelList21, refinePanelList22, refinePanelList3, refinePanelList31, refinePanelList32 })
+            {
+                list.ForEach(panel => panel.Dispose());
+            }
             refinePanelList1.Clear();
             refinePanelList11.Clear();
             refinePanelList12.Clear();
@@ -1367,6 +1371,7 @@ namespace Cornucopia
                 UCExcelFlowLayoutPanel panel = (UCExcelFlowLayoutPanel)flowPanel.Controls[flowPanel.Controls.Count - 1];
                 flowPanel.Controls.Remove(panel);
                 refinePanelList.Remove(panel);
+                panel.Dispose();
             }
             if (flowPanel.Controls.Count >= 2)
             {

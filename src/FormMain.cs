@@ -7,7 +7,7 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using ExcelApi;
+using NetOffice.ExcelApi;
 
 namespace Cornucopia
 {

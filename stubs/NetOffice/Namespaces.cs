@@ -13,10 +13,3 @@ namespace NetOffice.OfficeApi.Enums
     {
     }
 }
-
-namespace ExcelApi
-{
-    internal static class NamespaceDoc
-    {
-    }
-}

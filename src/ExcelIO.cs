@@ -54,18 +54,18 @@ namespace Cornucopia
         /// <summary>
         /// テンプレートに基本データ・マスターデータ・シートマスターデータを書き込んで出力する
         /// </summary>
-        /// <param name="outFormat">テンプレート名</param>
+        /// <param name="templateName">テンプレート名</param>
         /// <param name="pathName">出力先</param>
         /// <param name="basicNameArray">基本データを書き込むシート名（空文字は書き込まない）</param>
         /// <param name="masterNameList">マスターデータを書き込むシート名（マスター名）</param>
-        /// <param name="refileWhereArray">基本データごとの絞り込み条件</param>
-        /// <param name="refileKeyArray">基本データごとの絞り込みキー（カラムNo→値）</param>
+        /// <param name="refineWhereArray">基本データごとの絞り込み条件</param>
+        /// <param name="refineKeyArray">基本データごとの絞り込みキー（カラムNo→値）</param>
         /// <param name="sheetMasterNameList">シートマスター名（「名前」または「名前⇒シート名」）</param>
         /// <param name="sheetNameSelectedList">シートマスターごとに選択したシート名</param>
         /// <param name="basicTitleArray">基本データ1～3の名前</param>
-        public static void OutputExcel(string outFormat, string pathName, string[] basicNameArray, List<string> masterNameList, string[] refileWhereArray, Dictionary<string, string>[] refileKeyArray, List<string> sheetMasterNameList, List<string> sheetNameSelectedList, string[] basicTitleArray)
+        public static void OutputExcel(string templateName, string pathName, string[] basicNameArray, List<string> masterNameList, string[] refineWhereArray, Dictionary<string, string>[] refineKeyArray, List<string> sheetMasterNameList, List<string> sheetNameSelectedList, string[] basicTitleArray)
         {
-            File.WriteAllBytes(pathName, DB.getOutputTempExcel(outFormat));
+            File.WriteAllBytes(pathName, DB.getOutputTempExcel(templateName));
 
             Excel.Application application = new Excel.Application();
             // 上書きの確認を表示しない（非表示の Excel では応答できない）
@@ -80,7 +80,7 @@ namespace Cornucopia
                     if (basicNameArray[i] != "")
                     {
                         int basicDataNumber = Array.FindIndex(basicTitleArray, title => basicNameArray[i] == title || basicNameArray[i].StartsWith(title + "【")) + 1;
-                        WriteBasicData((Excel.Worksheet)book.Worksheets[basicNameArray[i]], basicDataNumber, refileWhereArray[i], refileKeyArray[i]);
+                        WriteBasicData((Excel.Worksheet)book.Worksheets[basicNameArray[i]], basicDataNumber, refineWhereArray[i], refineKeyArray[i]);
                     }
                 }
 
@@ -110,7 +110,7 @@ namespace Cornucopia
         /// <summary>
         /// テンプレート作成用のブック（基本データ・マスターデータを1シートずつ）を出力して表示する
         /// </summary>
-        public static void OutputCreateTempExcel(string pathName, string[] basicNameArray, List<string> masterNameList, string[] refileWhereArray, Dictionary<string, string>[] refileKeyArray)
+        public static void OutputCreateTempExcel(string pathName, string[] basicNameArray, List<string> masterNameList, string[] refineWhereArray, Dictionary<string, string>[] refineKeyArray)
         {
             Excel.Application application = new Excel.Application();
             application.DisplayAlerts = false;
@@ -125,7 +125,7 @@ namespace Cornucopia
                     {
                         Excel.Worksheet sheet = NextSheet(book, sheetCount++);
                         sheet.Name = basicNameArray[i];
-                        WriteBasicData(sheet, i + 1, refileWhereArray[i], refileKeyArray[i]);
+                        WriteBasicData(sheet, i + 1, refineWhereArray[i], refineKeyArray[i]);
                     }
                 }
 

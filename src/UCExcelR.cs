@@ -633,7 +633,7 @@ namespace Cornucopia
         /// <summary>
         /// Excel出力ボタンをクリックした時の処理
         /// </summary>
-        private void Button9_Click(object sender, EventArgs e)
+        private void ButtonExcel_Click(object sender, EventArgs e)
         {
             if (!CommonFunctions.IsAvailable(true))
             {
@@ -669,38 +669,38 @@ namespace Cornucopia
 
                     // 出力テーブル情報取得
                     DataTable dtableOut = DB.getOutputTempTable(selectionName, true);
-                    string outFormat = dtableOut.Rows[0][1].ToString();
+                    string templateName = dtableOut.Rows[0][1].ToString();
 
                     // excelファイルのパスの取得
-                    string pathName = CommonFunctions.GetOutputExcelFilePath(outFormat);
+                    string pathName = CommonFunctions.GetOutputExcelFilePath(templateName);
 
                     //条件指定文の取得
-                    string[] refileWhereArray = new string[9];
-                    refileWhereArray[0] = String.Join(" and ", getRefileList(1, refinePanelList1));
-                    refileWhereArray[1] = String.Join(" and ", getRefileList(2, refinePanelList2));
-                    refileWhereArray[2] = String.Join(" and ", getRefileList(3, refinePanelList3));
-                    refileWhereArray[3] = String.Join(" and ", getRefileList(1, refinePanelList11));
-                    refileWhereArray[4] = String.Join(" and ", getRefileList(2, refinePanelList21));
-                    refileWhereArray[5] = String.Join(" and ", getRefileList(3, refinePanelList31));
-                    refileWhereArray[6] = String.Join(" and ", getRefileList(1, refinePanelList12));
-                    refileWhereArray[7] = String.Join(" and ", getRefileList(2, refinePanelList22));
-                    refileWhereArray[8] = String.Join(" and ", getRefileList(3, refinePanelList32));
+                    string[] refineWhereArray = new string[9];
+                    refineWhereArray[0] = String.Join(" and ", getRefineList(1, refinePanelList1));
+                    refineWhereArray[1] = String.Join(" and ", getRefineList(2, refinePanelList2));
+                    refineWhereArray[2] = String.Join(" and ", getRefineList(3, refinePanelList3));
+                    refineWhereArray[3] = String.Join(" and ", getRefineList(1, refinePanelList11));
+                    refineWhereArray[4] = String.Join(" and ", getRefineList(2, refinePanelList21));
+                    refineWhereArray[5] = String.Join(" and ", getRefineList(3, refinePanelList31));
+                    refineWhereArray[6] = String.Join(" and ", getRefineList(1, refinePanelList12));
+                    refineWhereArray[7] = String.Join(" and ", getRefineList(2, refinePanelList22));
+                    refineWhereArray[8] = String.Join(" and ", getRefineList(3, refinePanelList32));
 
                     //条件指定キー&値の取得
-                    Dictionary<string, string>[] refileKeyArray = new Dictionary<string, string>[9];
-                    refileKeyArray[0] = getRefineKeyDic(1, refinePanelList1);
-                    refileKeyArray[1] = getRefineKeyDic(2, refinePanelList2);
-                    refileKeyArray[2] = getRefineKeyDic(3, refinePanelList3);
-                    refileKeyArray[3] = getRefineKeyDic(1, refinePanelList11);
-                    refileKeyArray[4] = getRefineKeyDic(2, refinePanelList21);
-                    refileKeyArray[5] = getRefineKeyDic(3, refinePanelList31);
-                    refileKeyArray[6] = getRefineKeyDic(1, refinePanelList12);
-                    refileKeyArray[7] = getRefineKeyDic(2, refinePanelList22);
-                    refileKeyArray[8] = getRefineKeyDic(3, refinePanelList32);
+                    Dictionary<string, string>[] refineKeyArray = new Dictionary<string, string>[9];
+                    refineKeyArray[0] = getRefineKeyDic(1, refinePanelList1);
+                    refineKeyArray[1] = getRefineKeyDic(2, refinePanelList2);
+                    refineKeyArray[2] = getRefineKeyDic(3, refinePanelList3);
+                    refineKeyArray[3] = getRefineKeyDic(1, refinePanelList11);
+                    refineKeyArray[4] = getRefineKeyDic(2, refinePanelList21);
+                    refineKeyArray[5] = getRefineKeyDic(3, refinePanelList31);
+                    refineKeyArray[6] = getRefineKeyDic(1, refinePanelList12);
+                    refineKeyArray[7] = getRefineKeyDic(2, refinePanelList22);
+                    refineKeyArray[8] = getRefineKeyDic(3, refinePanelList32);
 
                     if (selectionName == "テンプレート作成用")
                     {
-                        ExcelIO.OutputCreateTempExcel(pathName, basicNameArray, masterNameList, refileWhereArray, refileKeyArray);
+                        ExcelIO.OutputCreateTempExcel(pathName, basicNameArray, masterNameList, refineWhereArray, refineKeyArray);
                     }
                     else
                     {
@@ -711,7 +711,7 @@ namespace Cornucopia
                             sheetNameSelectedList.Add(cb.SelectedItem.ToString());
                         }
 
-                        ExcelIO.OutputExcel(outFormat, pathName, basicNameArray, masterNameList, refileWhereArray, refileKeyArray, sheetMasterNameList, sheetNameSelectedList, new string[3] { labelBasicDataTitle1.Text, labelBasicDataTitle2.Text, labelBasicDataTitle3.Text });
+                        ExcelIO.OutputExcel(templateName, pathName, basicNameArray, masterNameList, refineWhereArray, refineKeyArray, sheetMasterNameList, sheetNameSelectedList, new string[3] { labelBasicDataTitle1.Text, labelBasicDataTitle2.Text, labelBasicDataTitle3.Text });
                         OutputEvent(sender, e);
                         Cursor.Current = cur;
                     }
@@ -735,7 +735,7 @@ namespace Cornucopia
         /// <param name="basicNumber">絞り込みたいテータの基本データ番号</param>
         /// <param name="refinePanelList">絞り込みUCPanelのリスト</param>
         /// <returns>絞り込み指定文のリスト</returns>
-        private List<string> getRefileList(int basicNumber, List<UCExcelFlowLayoutPanel> refinePanelList)
+        private List<string> getRefineList(int basicNumber, List<UCExcelFlowLayoutPanel> refinePanelList)
         {
             List<string> refineWhereList = new List<string>();
 
@@ -2541,7 +2541,7 @@ namespace Cornucopia
             this.buttonExcel.TabIndex = 32;
             this.buttonExcel.Text = "エクセル出力";
             this.buttonExcel.UseVisualStyleBackColor = false;
-            this.buttonExcel.Click += new System.EventHandler(this.Button9_Click);
+            this.buttonExcel.Click += new System.EventHandler(this.ButtonExcel_Click);
             // 
             // buttonClearText
             // 

@@ -71,7 +71,7 @@ namespace Cornucopia.Tests
                 condition.SetComboboxText("東京");
                 TestEnvironment.Get<List<ComboBox>>(excel, "sheetNameComboList")[0].SelectedItem = "工場";
 
-                TestEnvironment.Call(excel, "Button9_Click", excel, EventArgs.Empty);
+                TestEnvironment.Call(excel, "ButtonExcel_Click", excel, EventArgs.Empty);
 
                 string output = Path.Combine(env.Downloads, "請求書.xlsx");
                 string[][] basic = TestEnvironment.ReadSheet(output, "基本データ1");
@@ -119,7 +119,7 @@ namespace Cornucopia.Tests
                 FormMain form = Prepare(env);
                 SelectTemplate(form, "テンプレート作成用");
                 UCExcelR excel = TestEnvironment.Get<UCExcelR>(form, "ucExcelR");
-                TestEnvironment.Call(excel, "Button9_Click", excel, EventArgs.Empty);
+                TestEnvironment.Call(excel, "ButtonExcel_Click", excel, EventArgs.Empty);
 
                 string output = Path.Combine(env.Downloads, "テンプレート作成用.xlsx");
                 Assert.Equal(5, TestEnvironment.ReadSheet(output, "基本データ1").Length);
@@ -137,7 +137,7 @@ namespace Cornucopia.Tests
                 FormMain form = env.StartForm();
                 UCExcelR excel = TestEnvironment.Get<UCExcelR>(form, "ucExcelR");
                 excel.selectionName = "";
-                TestEnvironment.Call(excel, "Button9_Click", excel, EventArgs.Empty);
+                TestEnvironment.Call(excel, "ButtonExcel_Click", excel, EventArgs.Empty);
                 Assert.Equal(new[] { "テンプレートを選択してください。" }, env.Messages);
             }
         }

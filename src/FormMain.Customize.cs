@@ -16,8 +16,8 @@ namespace Cornucopia
             if (!lastUpdateTimeList.ContainsKey(e.Name)) return;
             DateTime lastupdatetime = lastUpdateTimeList[e.Name];
             DateTime nowUpdatetime = File.GetLastWriteTime(e.FullPath);
-            TimeSpan sa = lastupdatetime - nowUpdatetime;
-            if (Math.Abs(sa.TotalSeconds) < 10)
+            TimeSpan difference = lastupdatetime - nowUpdatetime;
+            if (Math.Abs(difference.TotalSeconds) < 10)
             {
                 Console.WriteLine("更新されていません。:" + e.Name);
                 return;
@@ -36,7 +36,7 @@ namespace Cornucopia
                     Cursor.Current = Cursors.WaitCursor;
                     AddData(e.FullPath, 1);
                     DataRow _cu = DB.getCustomizes();
-                    DB.UpdateBasicDataColumns(1, "テキスト", false, true, true, _cu[2].ToString());
+                    DB.UpdateBasicDataColumns(1, "テキスト", false, true, true, _cu[(int)CustomizesRow.CellA1].ToString());
                     ucBasicData1C.SetTableLayout();   // Data1情報の再取得
                     ucBasicData1R.SetUCExcelFlowLayoutPanel();     // Data1情報の再取得
                     Cursor.Current = cursors;
@@ -50,7 +50,7 @@ namespace Cornucopia
                     Cursor.Current = Cursors.WaitCursor;
                     AddData(e.FullPath, 2);
                     DataRow _cu = DB.getCustomizes();
-                    DB.UpdateBasicDataColumns(2, "テキスト", false, true, true, _cu[4].ToString());
+                    DB.UpdateBasicDataColumns(2, "テキスト", false, true, true, _cu[(int)CustomizesRow.CellA2].ToString());
                     ucBasicData2C.SetTableLayout();   // Data2情報の再取得
                     ucBasicData2R.SetUCExcelFlowLayoutPanel();     // Data2情報の再取得
                     Cursor.Current = cursors;
@@ -64,7 +64,7 @@ namespace Cornucopia
                     Cursor.Current = Cursors.WaitCursor;
                     AddData(e.FullPath, 3);
                     DataRow _cu = DB.getCustomizes();
-                    DB.UpdateBasicDataColumns(3, "テキスト", false, true, true, _cu[6].ToString());
+                    DB.UpdateBasicDataColumns(3, "テキスト", false, true, true, _cu[(int)CustomizesRow.CellA3].ToString());
                     ucBasicData3C.SetTableLayout();   // Data3情報の再取得
                     ucBasicData3R.SetUCExcelFlowLayoutPanel();     // Data3情報の再取得
                     Cursor.Current = cursors;
@@ -108,7 +108,7 @@ namespace Cornucopia
                 // マスターデータの取込
                 foreach (DataRow dr in DB.getMasterData().Rows)
                 {                    
-                    string _fname = dr[1].ToString();
+                    string _fname = dr[(int)MasterDataRow.MasterName].ToString();
                     if (e.Name == _fname) 
                     {
                         if (MessageBox.Show(menuNames[3] + "に登録しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -119,9 +119,9 @@ namespace Cornucopia
 
                             string _fullpath = e.FullPath;
 
-                            string _sort = DB.getMasterData(Path.GetFileName(_fullpath.Substring(0, _fullpath.LastIndexOf(".")))).Rows[0][0].ToString();
+                            string _masterNo = DB.getMasterData(Path.GetFileName(_fullpath.Substring(0, _fullpath.LastIndexOf(".")))).Rows[0][(int)MasterDataRow.MasterNo].ToString();
 
-                            DB.UpdateMasterData(_fullpath, Path.GetFileName(_fullpath), _sort);
+                            DB.UpdateMasterData(_fullpath, Path.GetFileName(_fullpath), _masterNo);
 
                             ucMasterDataC.Sort();
                             MessageBox.Show("登録が完了しました。");
@@ -135,7 +135,7 @@ namespace Cornucopia
                 // シートマスターデータの取込
                 foreach (DataRow dr in DB.getSheetMasterData().Rows)
                 {
-                    string _fname = dr[1].ToString();
+                    string _fname = dr[(int)SheetMasterDataRow.MasterName].ToString();
                     if (e.Name == _fname )
                     {
                         if (MessageBox.Show(menuNames[6] + "に登録しますか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -145,12 +145,12 @@ namespace Cornucopia
                             Cursor.Current = Cursors.WaitCursor;
 
                             string _fullpath = e.FullPath;
-                            DataTable _dtsheetmaste = DB.getSheetMasterData(Path.GetFileName(_fullpath.Substring(0, _fullpath.LastIndexOf("."))));
+                            DataTable _dtSheetMaster = DB.getSheetMasterData(Path.GetFileName(_fullpath.Substring(0, _fullpath.LastIndexOf("."))));
                            
-                            string _sheetname = _dtsheetmaste.Rows[0][0].ToString();
-                            string _remarks = _dtsheetmaste.Rows[0][4].ToString();
+                            string _masterNo = _dtSheetMaster.Rows[0][(int)SheetMasterDataRow.MasterNo].ToString();
+                            string _genericName = _dtSheetMaster.Rows[0][(int)SheetMasterDataRow.GenericName].ToString();
 
-                            DB.UpdateSheetMasterData(_fullpath, Path.GetFileName(_fullpath), _remarks , _sheetname );
+                            DB.UpdateSheetMasterData(_fullpath, Path.GetFileName(_fullpath), _genericName , _masterNo );
 
                             ucSheetMasterDataC.Sort();
                             MessageBox.Show("登録が完了しました。");
@@ -171,24 +171,24 @@ namespace Cornucopia
         {
             DataRow sizes = DBLocal.getSizes();
             int[] split = new int[9];
-            int liberr = 0;
+            int invalidSize = 0;
             int x;
             int y;
             int w;
             int h;
-            x = int.Parse(sizes[0].ToString());
-            y = int.Parse(sizes[1].ToString());
-            w = int.Parse(sizes[2].ToString());
-            h = int.Parse(sizes[3].ToString());
+            x = int.Parse(sizes[(int)SizesRow.posiX].ToString());
+            y = int.Parse(sizes[(int)SizesRow.posiY].ToString());
+            w = int.Parse(sizes[(int)SizesRow.width].ToString());
+            h = int.Parse(sizes[(int)SizesRow.height].ToString());
             for (int i = 0; i < split.Length; i++)
             {
-                split[i] = int.Parse(sizes[4 + i].ToString());
+                split[i] = int.Parse(sizes[(int)SizesRow.distance1 + i].ToString());
                 if (split[i] <= 0)
                 {
-                    liberr = 1;
+                    invalidSize = 1;
                 }
             }
-            if (liberr == 0)
+            if (invalidSize == 0)
             {
                 this.StartPosition = FormStartPosition.Manual;
                 this.Location = new Point(x, y);
@@ -225,40 +225,40 @@ namespace Cornucopia
 
             #region "Customize set"
 
-            string[] systemName = { customize[11].ToString(), customize[12].ToString() };
-            string[] systemFork = customizeLocal[17].ToString().Split(',');
-            Color systemForeColor = Color.FromArgb(int.Parse(systemFork[0]), int.Parse(systemFork[1]), int.Parse(systemFork[2]), int.Parse(systemFork[3]));
-            string[] systemBork = customizeLocal[18].ToString().Split(',');
-            Color systemBackColor = Color.FromArgb(int.Parse(systemBork[0]), int.Parse(systemBork[1]), int.Parse(systemBork[2]), int.Parse(systemBork[3]));
+            string[] systemName = { customize[(int)CustomizesRow.SystemName1].ToString(), customize[(int)CustomizesRow.SystemName2].ToString() };
+            string[] systemForeArgb = customizeLocal[(int)CustomizesRow.SystemNameForeColor].ToString().Split(',');
+            Color systemForeColor = Color.FromArgb(int.Parse(systemForeArgb[0]), int.Parse(systemForeArgb[1]), int.Parse(systemForeArgb[2]), int.Parse(systemForeArgb[3]));
+            string[] systemBackArgb = customizeLocal[(int)CustomizesRow.SystemNameBackColor].ToString().Split(',');
+            Color systemBackColor = Color.FromArgb(int.Parse(systemBackArgb[0]), int.Parse(systemBackArgb[1]), int.Parse(systemBackArgb[2]), int.Parse(systemBackArgb[3]));
 
-            string[] systemNameFont1 = customizeLocal[13].ToString().Split(',');
+            string[] systemNameFont1 = customizeLocal[(int)CustomizesRow.SystemNameFont1].ToString().Split(',');
             Font SystemNameFont1 = SetNewFont(systemNameFont1);
 
-            string[] systemNameFont2 = customizeLocal[14].ToString().Split(',');
+            string[] systemNameFont2 = customizeLocal[(int)CustomizesRow.SystemNameFont2].ToString().Split(',');
             Font SystemNameFont2 = SetNewFont(systemNameFont2);
 
             this.SetSystemName(systemName[0], systemName[1], systemForeColor, systemBackColor, SystemNameFont1, SystemNameFont2);
 
-            string[] basicFork = customizeLocal[22].ToString().Split(',');
-            Color basicForeColor = Color.FromArgb(int.Parse(basicFork[0]), int.Parse(basicFork[1]), int.Parse(basicFork[2]), int.Parse(basicFork[3]));
-            string[] basicBork = customizeLocal[23].ToString().Split(',');
-            Color basicBackColor = Color.FromArgb(int.Parse(basicBork[0]), int.Parse(basicBork[1]), int.Parse(basicBork[2]), int.Parse(basicBork[3]));
+            string[] basicForeArgb = customizeLocal[(int)CustomizesRow.BasicForeColor].ToString().Split(',');
+            Color basicForeColor = Color.FromArgb(int.Parse(basicForeArgb[0]), int.Parse(basicForeArgb[1]), int.Parse(basicForeArgb[2]), int.Parse(basicForeArgb[3]));
+            string[] basicBackArgb = customizeLocal[(int)CustomizesRow.BasicBackColor].ToString().Split(',');
+            Color basicBackColor = Color.FromArgb(int.Parse(basicBackArgb[0]), int.Parse(basicBackArgb[1]), int.Parse(basicBackArgb[2]), int.Parse(basicBackArgb[3]));
 
             SetBasicColor(basicForeColor, basicBackColor);
  
-            string[] basicLarge = customizeLocal[19].ToString().Split(',');
-            Font BasicLarget = SetNewFont(basicLarge);
-            SetBasicBoxLarge(BasicLarget);
+            string[] basicLarge = customizeLocal[(int)CustomizesRow.BigFontSize].ToString().Split(',');
+            Font BasicLarge = SetNewFont(basicLarge);
+            SetBasicBoxLarge(BasicLarge);
 
-            string[] basicSmall = customizeLocal[20].ToString().Split(',');
+            string[] basicSmall = customizeLocal[(int)CustomizesRow.SmallFontSize].ToString().Split(',');
             Font BasicSmall = SetNewFont(basicSmall);
             SetBasicBoxSmall(BasicSmall);
 
-            string[] buttonBasic = customizeLocal[21].ToString().Split(',');
+            string[] buttonBasic = customizeLocal[(int)CustomizesRow.ButtonSize].ToString().Split(',');
             Font ButtonBasic = SetNewFont(buttonBasic);
             SetButtonFont(ButtonBasic);
 
-            string[] Menus = { customize[1].ToString(), customize[3].ToString(), customize[5].ToString(), customize[7].ToString(), customize[8].ToString(), customize[9].ToString(), customize2[1].ToString(), customize[10].ToString() };
+            string[] Menus = { customize[(int)CustomizesRow.BasicName1].ToString(), customize[(int)CustomizesRow.BasicName2].ToString(), customize[(int)CustomizesRow.BasicName3].ToString(), customize[(int)CustomizesRow.MasterName].ToString(), customize[(int)CustomizesRow.TemplateName].ToString(), customize[(int)CustomizesRow.ExcelName].ToString(), customize2[(int)Customizes2Row.SheetMasterName].ToString(), customize[(int)CustomizesRow.CustomizeName].ToString() };
             SetMenuName(Menus);
             ucCustomizeC.ResetListView(Menus);
 
@@ -347,10 +347,10 @@ namespace Cornucopia
             string menu6 = buttonExcel.Text;
             string menu7 = buttonCustomize.Text;
             string menu8 = buttonSheetMasterData.Text;
-            string[] abc = ucCustomizeR.CellA1Keys();
-            string a1key1 = abc[0];
-            string a1key2 = abc[1];
-            string a1key3 = abc[2];
+            string[] cellA1Keys = ucCustomizeR.CellA1Keys();
+            string a1key1 = cellA1Keys[0];
+            string a1key2 = cellA1Keys[1];
+            string a1key3 = cellA1Keys[2];
 
             string systemName1 = labelTitle.Text;
             string systemName2 = labelTitle2.Text;
@@ -361,20 +361,20 @@ namespace Cornucopia
             string SystemNameFont2 = string.Join(",", systemFont2);
             string systemNameFontSize1 = labelTitle.Font.Size.ToString();
             string systemNameFontSize2 = labelTitle2.Font.Size.ToString();
-            string[] systemFork = { labelTitle.ForeColor.A.ToString(), labelTitle.ForeColor.R.ToString(), labelTitle.ForeColor.G.ToString(), labelTitle.ForeColor.B.ToString() };
-            string systemForeColor = string.Join(",", systemFork);
-            string[] systemBork = { panelTitle.BackColor.A.ToString(), panelTitle.BackColor.R.ToString(), panelTitle.BackColor.G.ToString(), panelTitle.BackColor.B.ToString() };
-            string systemBackColor = string.Join(",", systemBork);
+            string[] systemForeArgb = { labelTitle.ForeColor.A.ToString(), labelTitle.ForeColor.R.ToString(), labelTitle.ForeColor.G.ToString(), labelTitle.ForeColor.B.ToString() };
+            string systemForeColor = string.Join(",", systemForeArgb);
+            string[] systemBackArgb = { panelTitle.BackColor.A.ToString(), panelTitle.BackColor.R.ToString(), panelTitle.BackColor.G.ToString(), panelTitle.BackColor.B.ToString() };
+            string systemBackColor = string.Join(",", systemBackArgb);
             string[] basicLarge = { buttonBasicData1.Font.Name, buttonBasicData1.Font.Size.ToString(), buttonBasicData1.Font.Bold.ToString(), buttonBasicData1.Font.Italic.ToString() };
             string basicLargef = string.Join(",", basicLarge);
             string[] basicSmall = { label3.Font.Name, label3.Font.Size.ToString(), label3.Font.Bold.ToString(), label3.Font.Italic.ToString() };
             string basicSmallf = string.Join(",", basicSmall);
             string[] buttonBasic = { button8.Font.Name, button8.Font.Size.ToString(), button8.Font.Bold.ToString(), button8.Font.Italic.ToString() };
             string buttonBasicf = string.Join(",", buttonBasic);
-            string[] basicFork = { BasicForeColor.A.ToString(), BasicForeColor.R.ToString(), BasicForeColor.G.ToString(), BasicForeColor.B.ToString() };
-            string basicForeColor = string.Join(",", basicFork);
-            string[] basicBork = { BasicBackColor.A.ToString(), BasicBackColor.R.ToString(), BasicBackColor.G.ToString(), BasicBackColor.B.ToString() };
-            string basicBackColor = string.Join(",", basicBork);
+            string[] basicForeArgb = { BasicForeColor.A.ToString(), BasicForeColor.R.ToString(), BasicForeColor.G.ToString(), BasicForeColor.B.ToString() };
+            string basicForeColor = string.Join(",", basicForeArgb);
+            string[] basicBackArgb = { BasicBackColor.A.ToString(), BasicBackColor.R.ToString(), BasicBackColor.G.ToString(), BasicBackColor.B.ToString() };
+            string basicBackColor = string.Join(",", basicBackArgb);
             #endregion
 
             //customize 古いデータがあるので削除
@@ -382,7 +382,7 @@ namespace Cornucopia
             _dt.Select("", "CustomizeNo");
             if (_dt.Rows.Count >= 2)
             {
-                string _customizeNo = _dt.Rows[0][0].ToString();
+                string _customizeNo = _dt.Rows[0][(int)CustomizesRow.CustomizeNo].ToString();
                 DB.DeleteCustomizes(_customizeNo);
                 DB.DeleteCustomizes2(_customizeNo);
             }
@@ -391,7 +391,7 @@ namespace Cornucopia
             _dt.Select("", "CustomizeNo");
             if (_dt.Rows.Count >= 2)
             {
-                string _customizeNo = _dt.Rows[0][0].ToString();
+                string _customizeNo = _dt.Rows[0][(int)CustomizesRow.CustomizeNo].ToString();
                 DBLocal.DeleteCustomizes(_customizeNo);
             }
 
@@ -855,13 +855,13 @@ namespace Cornucopia
             DataTable localGroups = DBLocal.getGroups();
             foreach (DataRow dr in groups.Rows)
             {
-                DataRow[] local = localGroups.Select("GroupName = '" + dr[0].ToString().Replace("'", "''") + "'");
+                DataRow[] local = localGroups.Select("GroupName = '" + dr[(int)GroupsRow.GroupName].ToString().Replace("'", "''") + "'");
                 if (local.Length != 0)
                 {
-                    dr[1] = local[0][1];
+                    dr[(int)GroupsRow.SortGroupNo] = local[0][(int)GroupsRow.SortGroupNo];
                 }
             }
-            return groups.Select("", "SortGroupNo").Select(dr => dr[0].ToString()).ToList();
+            return groups.Select("", "SortGroupNo").Select(dr => dr[(int)GroupsRow.GroupName].ToString()).ToList();
         }
         /// <summary>
         /// 出力テンプレート登録のグループ名コンボボックス

@@ -1244,7 +1244,7 @@ namespace Cornucopia
                 AddData(file, 1);
 
                 DataRow dataRow = DB.getCustomizes(true);
-                DB.UpdateBasicDataColumns(1, "テキスト", false, true, true, dataRow[2].ToString());
+                DB.UpdateBasicDataColumns(1, "テキスト", false, true, true, dataRow[(int)CustomizesRow.CellA1].ToString());
 
                 ucBasicData1C.SetTableLayout();
                 ucBasicData1R.SetUCExcelFlowLayoutPanel();
@@ -1419,7 +1419,7 @@ namespace Cornucopia
                 DataTable dt = DB.getMasterData(Path.GetFileNameWithoutExtension(file));
                 if (dt.Rows.Count > 0)
                 {
-                    DB.UpdateMasterData(file, Path.GetFileName(file), dt.Rows[0][0].ToString());
+                    DB.UpdateMasterData(file, Path.GetFileName(file), dt.Rows[0][(int)MasterDataRow.MasterNo].ToString());
                 }
                 else
                 {
@@ -1469,7 +1469,7 @@ namespace Cornucopia
                 DataTable dt = DB.getOutputTempTable(Path.GetFileName(file));
                 if (dt.Rows.Count > 0)
                 {
-                    DB.UpdateOutputTempData(file, groupName, dt.Rows[0][0].ToString());
+                    DB.UpdateOutputTempData(file, groupName, dt.Rows[0][(int)OutputTempRow.TempNo].ToString());
                 }
                 else
                 {
@@ -1518,7 +1518,7 @@ namespace Cornucopia
                 DataTable dt = DB.getSheetMasterData(Path.GetFileNameWithoutExtension(file));
                 if (dt.Rows.Count > 0)
                 {
-                    DB.UpdateSheetMasterData(file, Path.GetFileName(file), genericName, dt.Rows[0][0].ToString());
+                    DB.UpdateSheetMasterData(file, Path.GetFileName(file), genericName, dt.Rows[0][(int)SheetMasterDataRow.MasterNo].ToString());
                 }
                 else
                 {

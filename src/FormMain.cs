@@ -458,9 +458,9 @@ namespace Cornucopia
             log.Info("FormMain_Load 初期画面を表示");
             foreach (DataRow dr in DBLocal.getMenus().Rows)
             {
-                if ((bool)dr[3])
+                if ((bool)dr[(int)MenusRow.InitialScreen])
                 {
-                    switch (int.Parse(dr[0].ToString()))
+                    switch (int.Parse(dr[(int)MenusRow.MenuNo].ToString()))
                     {
                         case 1:
                             this.buttonBasicData1_Click(sender, e);

@@ -295,7 +295,7 @@ namespace Cornucopia
 
             if (dt.Rows.Count > 0)
             {
-                return (byte[])dt.Rows[0][2];
+                return (byte[])dt.Rows[0][(int)OutputTempRow.TempData];
             }
             else
             {
@@ -309,7 +309,7 @@ namespace Cornucopia
 
             if (dt.Rows.Count > 0)
             {
-                return (byte[])dt.Rows[0][3];
+                return (byte[])dt.Rows[0][(int)MasterDataRow.MasterData];
             }
             else
             {
@@ -323,7 +323,7 @@ namespace Cornucopia
 
             if (dt.Rows.Count > 0)
             {
-                return (byte[])dt.Rows[0][3];
+                return (byte[])dt.Rows[0][(int)SheetMasterDataRow.MasterData];
             }
             else
             {
@@ -877,7 +877,7 @@ namespace Cornucopia
             int sameCheckFlag = 0;
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
-                if (groupName == dataTable.Rows[i][0].ToString())
+                if (groupName == dataTable.Rows[i][(int)GroupsRow.GroupName].ToString())
                 {
                     sameCheckFlag = 1;
                 }
@@ -951,12 +951,12 @@ namespace Cornucopia
                     //登録済みカラムにexcelのカラムが有るかどうかチェックする。
                     foreach (DataRow dr in basicDataColumnDataTable.Rows)
                     {
-                        if (columnName == dr[1].ToString())
+                        if (columnName == dr[(int)BasicDataColumnRow.ColumnName].ToString())
                         {
-                            columnNo = int.Parse(dr[0].ToString());
+                            columnNo = int.Parse(dr[(int)BasicDataColumnRow.ColumnNo].ToString());
 
                             //登録済みのカラムが削除フラグが立っている場合の処置
-                            if ((Boolean)dr[6])
+                            if ((bool)dr[(int)BasicDataColumnRow.DeleteFlag])
                             {
                                 columnNo = 0;
                             }
@@ -984,13 +984,13 @@ namespace Cornucopia
 
                 }
 
-                //SearchCheck = trueのカラム取得
-                List<string> SearchCheckList = new List<string>();
+                //UpdateKey = trueのカラム取得
+                List<string> updateKeyList = new List<string>();
                 foreach (DataRow dr in basicDataColumnDataTable.Rows)
                 {
-                    if (!(bool)dr[6] && (bool)dr[3] && idList.Contains("Column" + dr[0]))
+                    if (!(bool)dr[(int)BasicDataColumnRow.DeleteFlag] && (bool)dr[(int)BasicDataColumnRow.UpdateKey] && idList.Contains("Column" + dr[(int)BasicDataColumnRow.ColumnNo]))
                     {
-                        SearchCheckList.Add("Column" + dr[0]);
+                        updateKeyList.Add("Column" + dr[(int)BasicDataColumnRow.ColumnNo]);
                     }
                 }
 
@@ -1032,19 +1032,19 @@ namespace Cornucopia
                     }
 
                     List<string> conditionList = new List<string>();
-                    int nullCount = 0;
+                    int valueCount = 0;
 
-                    foreach (string key in SearchCheckList)
+                    foreach (string key in updateKeyList)
                     {
                         conditionList.Add(key + " = " + conditionsStringDictionary[key]);
                         if (conditionsStringDictionary[key] != "''")
                         {
-                            nullCount = nullCount + 1;
+                            valueCount = valueCount + 1;
                         }
                     }
 
                     int updateCount = 0;
-                    if (conditionList.Count > 0 && nullCount > 0)
+                    if (conditionList.Count > 0 && valueCount > 0)
                     {
                         SQLiteCommand checkUpdateCommand = new SQLiteCommand("update BasicData" + basicDataNumber + " set RegistrationDate = '" + DateTime.Now.ToString() + "',FileName = '" + escapeSql(Path.GetFileName(fileName)) + "'," + String.Join(", ", updateValues.ToArray()) + " where " + String.Join(" AND ", conditionList.ToArray()), conn);
                         updateCount = checkUpdateCommand.ExecuteNonQuery();
@@ -1108,9 +1108,9 @@ namespace Cornucopia
                     //登録済みカラムにexcelのカラムが有るかどうかチェックする。
                     foreach (DataRow dr in basicDataColumnDataTable.Rows)
                     {
-                        if (columnName == dr[1].ToString() && !(Boolean)dr[6])
+                        if (columnName == dr[(int)BasicDataColumnRow.ColumnName].ToString() && !(bool)dr[(int)BasicDataColumnRow.DeleteFlag])
                         {
-                            columnNo = int.Parse(dr[0].ToString());
+                            columnNo = int.Parse(dr[(int)BasicDataColumnRow.ColumnNo].ToString());
                         }
                     }
 
@@ -1136,9 +1136,6 @@ namespace Cornucopia
 
                 }
 
-                DataTable BasicData1NameDataTable = DB.getBasicDataName(basicDataNumber);
-                DataTable BasicData1ColumnNameDataTable = DB.getBasicDataColumns(basicDataNumber, false);
-
                 //全ての行をインサートする。
                 for (int i = 2; i <= rowCnt; i++)
                 {
@@ -1148,10 +1145,6 @@ namespace Cornucopia
 
                     //シリアルナンバー
                     string serialNumber = "'" + Convert.ToString(inputExcel[i, 1]).Replace("'", "''") + "'";
-                    //変更前カラム
-                    string retSerialNumber = Convert.ToString(inputExcel[i, 2]);
-                    //処理区分
-                    string treatment = "'" + Convert.ToString(inputExcel[i, 3]) + "'";
 
                     //excelの1行取得
                     for (int j = 1; j < 5; j++)
@@ -1235,9 +1228,6 @@ namespace Cornucopia
 
             try
             {
-                //要素をカンマ区切りにする。
-                List<string> argument = new List<string>();
-
                 SQLiteCommand command = conn.CreateCommand();
                 command.CommandText = "insert into Logs(RegistrationDate, BasicDataNumber, Mode, FileName, ExcelData) values(@registrationDate, @basicDataNumber, @mode, @fileName, @excelData)";
                 command.Parameters.Add(new SQLiteParameter("@registrationDate", registrationDate));
@@ -1410,7 +1400,7 @@ namespace Cornucopia
             //コネクションをオープン
             conn.Open();
 
-            SQLiteCommand command = (SQLiteCommand)conn.CreateCommand();
+            SQLiteCommand command = conn.CreateCommand();
             command.CommandText = "delete from Groups where GroupName = '" + escapeSql(name) + "'";
 
             command.ExecuteNonQuery();
@@ -1427,7 +1417,7 @@ namespace Cornucopia
             //コネクションをオープン
             conn.Open();
 
-            SQLiteCommand command = (SQLiteCommand)conn.CreateCommand();
+            SQLiteCommand command = conn.CreateCommand();
             command.CommandText = "delete from Customizes where CustomizeNo = '" + escapeSql(CustomizeNo) + "'";
 
             command.ExecuteNonQuery();
@@ -1444,7 +1434,7 @@ namespace Cornucopia
             //コネクションをオープン
             conn.Open();
 
-            SQLiteCommand command = (SQLiteCommand)conn.CreateCommand();
+            SQLiteCommand command = conn.CreateCommand();
             command.CommandText = "delete from Customizes2 where CustomizeNo = '" + escapeSql(CustomizeNo) + "'";
 
             command.ExecuteNonQuery();
@@ -1461,7 +1451,7 @@ namespace Cornucopia
             //コネクションをオープン
             conn.Open();
 
-            SQLiteCommand command = (SQLiteCommand)conn.CreateCommand();
+            SQLiteCommand command = conn.CreateCommand();
             command.CommandText = "delete from SearchItems where templateNo = '" + escapeSql(templateNo) + "'";
 
             command.ExecuteNonQuery();
@@ -1510,7 +1500,7 @@ namespace Cornucopia
             //コネクションをオープン
             conn.Open();
 
-            SQLiteCommand command = (SQLiteCommand)conn.CreateCommand();
+            SQLiteCommand command = conn.CreateCommand();
             command.CommandText = "delete from sqlite_sequence where name = '" + escapeSql(name) + "'";
 
             command.ExecuteNonQuery();

@@ -87,7 +87,7 @@ namespace Cornucopia
                 // マスターデータ（先頭シート）
                 foreach (string masterName in masterNameList)
                 {
-                    CopySheetValues(application, (byte[])DB.getMasterData(masterName).Rows[0][3], null, (Excel.Worksheet)book.Worksheets[masterName]);
+                    CopySheetValues(application, (byte[])DB.getMasterData(masterName).Rows[0][(int)MasterDataRow.MasterData], null, (Excel.Worksheet)book.Worksheets[masterName]);
                 }
 
                 // シートマスターデータ（選択したシート）
@@ -95,7 +95,7 @@ namespace Cornucopia
                 {
                     string masterName = sheetMasterNameList[i].Split('⇒')[0];
                     string sheetName = sheetMasterNameList[i].Contains("⇒") ? sheetMasterNameList[i] : sheetMasterNameList[i] + "⇒";
-                    CopySheetValues(application, (byte[])DB.getSheetMasterData(masterName).Rows[0][3], sheetNameSelectedList[i], (Excel.Worksheet)book.Worksheets[sheetName]);
+                    CopySheetValues(application, (byte[])DB.getSheetMasterData(masterName).Rows[0][(int)SheetMasterDataRow.MasterData], sheetNameSelectedList[i], (Excel.Worksheet)book.Worksheets[sheetName]);
                 }
 
                 book.SaveAs(pathName);
@@ -133,7 +133,7 @@ namespace Cornucopia
                 {
                     Excel.Worksheet sheet = NextSheet(book, sheetCount++);
                     sheet.Name = masterName;
-                    CopySheetValues(application, (byte[])DB.getMasterData(masterName).Rows[0][3], null, sheet);
+                    CopySheetValues(application, (byte[])DB.getMasterData(masterName).Rows[0][(int)MasterDataRow.MasterData], null, sheet);
                 }
 
                 book.SaveAs(pathName);
@@ -178,7 +178,7 @@ namespace Cornucopia
 
             for (int j = 0; j < columns.Rows.Count; j++)
             {
-                sheet.Cells[2, j + 1].Value = columns.Rows[j][1].ToString();
+                sheet.Cells[2, j + 1].Value = columns.Rows[j][(int)BasicDataColumnRow.ColumnName].ToString();
                 for (int i = 0; i < data.Rows.Count; i++)
                 {
                     sheet.Cells[i + 3, j + 1].Value = data.Rows[i][j + 3].ToString();
@@ -209,14 +209,14 @@ namespace Cornucopia
                 }
                 for (int j = 0; j < columns.Rows.Count; j++)
                 {
-                    sheet.Cells[1, j + 5].Value = columns.Rows[j][1].ToString();
+                    sheet.Cells[1, j + 5].Value = columns.Rows[j][(int)BasicDataColumnRow.ColumnName].ToString();
                 }
 
                 for (int i = 0; i < data.Rows.Count; i++)
                 {
-                    sheet.Cells[i + 2, 1].Value = data.Rows[i][0];
-                    sheet.Cells[i + 2, 2].Value = data.Rows[i][1].ToString();
-                    sheet.Cells[i + 2, 3].Value = data.Rows[i][2].ToString();
+                    sheet.Cells[i + 2, 1].Value = data.Rows[i][(int)BasicDataRow.SerialNumber];
+                    sheet.Cells[i + 2, 2].Value = data.Rows[i][(int)BasicDataRow.RegistrationDate].ToString();
+                    sheet.Cells[i + 2, 3].Value = data.Rows[i][(int)BasicDataRow.FileName].ToString();
                     for (int j = 0; j < columns.Rows.Count; j++)
                     {
                         sheet.Cells[i + 2, j + 5].Value = data.Rows[i][j + 3].ToString();
@@ -241,7 +241,7 @@ namespace Cornucopia
             List<string> columnNames = new List<string>();
             foreach (DataRow dr in columns.Rows)
             {
-                columnNames.Add("Column" + dr[0]);
+                columnNames.Add("Column" + dr[(int)BasicDataColumnRow.ColumnNo]);
             }
             return DB.getBasicData(basicDataNumber, columnNames, refineWhere);
         }

@@ -1183,7 +1183,7 @@ namespace Cornucopia
                     ucTemplateR.SetComboBox();
                     ucTemplateC.SetGroupList();
                     ucTemplateR.SetTemplateList("その他");
-                    ucTemplateC.setTemplateName("");
+                    ucTemplateC.setGroupName("");
                     ucExcelC.SetListView("その他");
 
                     ucExcelR.selectionName = "";

@@ -116,7 +116,7 @@ namespace Cornucopia
 
         private void listView1_ItemDrag(object sender, ItemDragEventArgs e)
         {
-            listView1.DoDragDrop((ListViewItem)e.Item, DragDropEffects.Move);
+            listView1.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void listView1_DragEnter(object sender, DragEventArgs e)

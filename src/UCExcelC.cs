@@ -55,7 +55,7 @@ namespace Cornucopia
             {
                 return;
             }
-            SetListView(hDt.Rows[0][0].ToString());
+            SetListView(hDt.Rows[0][(int)GroupsRow.GroupName].ToString());
             SetListSize();
         }
 
@@ -83,13 +83,13 @@ namespace Cornucopia
             DataTable hDtAllDataLocal = DBLocal.getOutputTemp(groupName);
             foreach (int i in Enumerable.Range(0, hDtAllData.Rows.Count))
             {
-                long TempNo = (long)hDtAllData.Rows[i][0];
+                long TempNo = (long)hDtAllData.Rows[i][(int)OutputTempRow.TempNo];
                 if (hDtAllDataLocal.Rows.Count > 0)
                 {
                     DataRow[] hRowLocal = hDtAllDataLocal.Select("TempNo = " + TempNo);
                     if (hRowLocal.Length > 0)
                     {
-                        hDtAllData.Rows[i][4] = hRowLocal[0][4].ToString();
+                        hDtAllData.Rows[i][(int)OutputTempRow.SortNo] = hRowLocal[0][(int)OutputTempRow.SortNo].ToString();
                     }
                 }
             } // ローカルDBにあればファイルパス上書き
@@ -100,13 +100,13 @@ namespace Cornucopia
             // リストに文字列表示
             foreach (int i in Enumerable.Range(0, hRow.Length))
             {
-                if (hRow[i][1].ToString().LastIndexOf(".") == -1)
+                if (hRow[i][(int)OutputTempRow.TempName].ToString().LastIndexOf(".") == -1)
                 {
-                    listView1.Items.Add(hRow[i][1].ToString());
+                    listView1.Items.Add(hRow[i][(int)OutputTempRow.TempName].ToString());
                 }
                 else
                 {
-                    listView1.Items.Add(hRow[i][1].ToString().Substring(0, hRow[i][1].ToString().LastIndexOf(".")));
+                    listView1.Items.Add(hRow[i][(int)OutputTempRow.TempName].ToString().Substring(0, hRow[i][(int)OutputTempRow.TempName].ToString().LastIndexOf(".")));
                 }
             }
 

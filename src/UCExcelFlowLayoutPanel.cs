@@ -53,7 +53,7 @@ namespace Cornucopia
             comboBoxItem.Items.Add("");
             foreach (DataRow dr in table.Rows)
             {
-                comboBoxItem.Items.Add(dr[1].ToString());
+                comboBoxItem.Items.Add(dr[(int)BasicDataColumnRow.ColumnName].ToString());
             }
         }
 
@@ -75,7 +75,7 @@ namespace Cornucopia
         public void SetA1CellComboBoxDropDown()
         {
             DataRow[] a1Column = DB.getBasicDataColumns(basicDataNumber, false).Select("ColumnNo = 1");
-            labelItem.Text = a1Column.Length > 0 ? a1Column[0][1].ToString() : "A1セル";
+            labelItem.Text = a1Column.Length > 0 ? a1Column[0][(int)BasicDataColumnRow.ColumnName].ToString() : "A1セル";
             SetDropDownItems("select distinct Column1 from BasicData" + basicDataNumber + " where Column1 <> '' order by Column1");
         }
 
@@ -90,7 +90,7 @@ namespace Cornucopia
                 SetDropDownItems(null);
                 return;
             }
-            string columnName = GetTableColumnName(column[0].ToString());
+            string columnName = GetTableColumnName(column[(int)BasicDataColumnRow.ColumnNo].ToString());
             string sql = "select distinct " + columnName + " from BasicData" + basicDataNumber + " where " + columnName + " <> ''";
             if (A1Value != "")
             {
@@ -111,7 +111,7 @@ namespace Cornucopia
                 return "1";
             }
             DataRow column = GetSelectedColumn();
-            return column == null ? "" : column[0].ToString();
+            return column == null ? "" : column[(int)BasicDataColumnRow.ColumnNo].ToString();
         }
 
         public string GetRefineKey()

@@ -51,16 +51,16 @@ namespace Cornucopia
 
             DataRow rowBasic = DB.getCustomizes(true);
             DataRow rowBasic2 = DB.getCustomizes2(true);
-            labelBasicDataTitle1.Text = rowBasic[1].ToString();
-            labelBasicDataTitle11.Text = rowBasic[1].ToString() + "【１】";
-            labelBasicDataTitle12.Text = rowBasic[1].ToString() + "【２】";
-            labelBasicDataTitle2.Text = rowBasic[3].ToString();
-            labelBasicDataTitle21.Text = rowBasic[3].ToString() + "【１】";
-            labelBasicDataTitle22.Text = rowBasic[3].ToString() + "【２】";
-            labelBasicDataTitle3.Text = rowBasic[5].ToString();
-            labelBasicDataTitle31.Text = rowBasic[5].ToString() + "【１】";
-            labelBasicDataTitle32.Text = rowBasic[5].ToString() + "【２】";
-            labelSheetMasterData.Text = rowBasic2[1].ToString();
+            labelBasicDataTitle1.Text = rowBasic[(int)CustomizesRow.BasicName1].ToString();
+            labelBasicDataTitle11.Text = rowBasic[(int)CustomizesRow.BasicName1].ToString() + "【１】";
+            labelBasicDataTitle12.Text = rowBasic[(int)CustomizesRow.BasicName1].ToString() + "【２】";
+            labelBasicDataTitle2.Text = rowBasic[(int)CustomizesRow.BasicName2].ToString();
+            labelBasicDataTitle21.Text = rowBasic[(int)CustomizesRow.BasicName2].ToString() + "【１】";
+            labelBasicDataTitle22.Text = rowBasic[(int)CustomizesRow.BasicName2].ToString() + "【２】";
+            labelBasicDataTitle3.Text = rowBasic[(int)CustomizesRow.BasicName3].ToString();
+            labelBasicDataTitle31.Text = rowBasic[(int)CustomizesRow.BasicName3].ToString() + "【１】";
+            labelBasicDataTitle32.Text = rowBasic[(int)CustomizesRow.BasicName3].ToString() + "【２】";
+            labelSheetMasterData.Text = rowBasic2[(int)Customizes2Row.SheetMasterName].ToString();
 
             //1
             DataTable dtable = DB.getBasicDataColumns(1, true, true, false);
@@ -318,7 +318,7 @@ namespace Cornucopia
 
             DataTable dtable = DB.getOutputTempTable(fileName, true);
 
-            if (dtable.Rows[0][1].ToString() == "テンプレート作成用")
+            if (dtable.Rows[0][(int)OutputTempRow.TempName].ToString() == "テンプレート作成用")
             {
                 labelBasicDataTitle1.Visible = true;
                 flowLayoutPanelT1.Visible = true;
@@ -377,7 +377,7 @@ namespace Cornucopia
                 dtable = DB.getMasterData("");
                 foreach (DataRow rowMaster in dtable.Rows)
                 {
-                    string textFileName = rowMaster[1].ToString();
+                    string textFileName = rowMaster[(int)MasterDataRow.MasterName].ToString();
                     masterNameList.Add(textFileName.Substring(0, textFileName.LastIndexOf(".")));
                 }
                 labelMasterDataNames.Text = String.Join("\n", masterNameList.ToArray());
@@ -386,7 +386,7 @@ namespace Cornucopia
             else
             {
                 List<string> sheetList = new List<string>();
-                sheetList.AddRange(dtable.Rows[0][5].ToString().Split('/'));
+                sheetList.AddRange(dtable.Rows[0][(int)OutputTempRow.SheetName].ToString().Split('/'));
 
                 //基本データ
                 if (sheetList.Contains(labelBasicDataTitle1.Text))
@@ -539,19 +539,19 @@ namespace Cornucopia
                 {
                     foreach (DataRow row in dtable.Rows)
                     {
-                        string textFileName = row[1].ToString();
+                        string textFileName = row[(int)SheetMasterDataRow.MasterName].ToString();
                         textFileName = textFileName.Substring(0, textFileName.LastIndexOf("."));
                         if (sheetFile == textFileName + "⇒")
                         {
                             sheetMasterNameList.Add(textFileName);
-                            sheetMasterNameListG.Add(row[4].ToString());
-                            sheetMasterNameListS.Add(row[6].ToString());
+                            sheetMasterNameListG.Add(row[(int)SheetMasterDataRow.GenericName].ToString());
+                            sheetMasterNameListS.Add(row[(int)SheetMasterDataRow.SheetName].ToString());
                             break;
                         }
                         if (sheetFile.StartsWith(textFileName + "⇒"))
                         {
                             sheetMasterNameList.Add(sheetFile);
-                            sheetMasterNameListG.Add(row[4].ToString());
+                            sheetMasterNameListG.Add(row[(int)SheetMasterDataRow.GenericName].ToString());
                             sheetMasterNameListS.Add(sheetFile.Substring(sheetFile.LastIndexOf("⇒") + 1));
                             break;
                         }
@@ -609,7 +609,7 @@ namespace Cornucopia
                 dtable = DB.getMasterData("");
                 foreach (DataRow rowMaster in dtable.Rows)
                 {
-                    string textFileName = rowMaster[1].ToString();
+                    string textFileName = rowMaster[(int)MasterDataRow.MasterName].ToString();
                     if (sheetList.Contains(textFileName.Substring(0, textFileName.LastIndexOf("."))))
                     {
                         masterNameList.Add(textFileName.Substring(0, textFileName.LastIndexOf(".")));
@@ -669,7 +669,7 @@ namespace Cornucopia
 
                     // 出力テーブル情報取得
                     DataTable dtableOut = DB.getOutputTempTable(selectionName, true);
-                    string templateName = dtableOut.Rows[0][1].ToString();
+                    string templateName = dtableOut.Rows[0][(int)OutputTempRow.TempName].ToString();
 
                     // excelファイルのパスの取得
                     string pathName = CommonFunctions.GetOutputExcelFilePath(templateName);
@@ -1142,7 +1142,7 @@ namespace Cornucopia
                 return;
             }
 
-            string templateId = DB.getOutputTempTable(selectionName, true).Rows[0][0].ToString();
+            string templateId = DB.getOutputTempTable(selectionName, true).Rows[0][(int)OutputTempRow.TempNo].ToString();
             if (DB.getSearchItems(templateId).Rows.Count != 0)
             {
                 DB.DeleteSearchItems(templateId);
@@ -1187,7 +1187,7 @@ namespace Cornucopia
         public void RestoreSearchItem()
         {
             DataTable dtable = DB.getOutputTempTable(selectionName, true);
-            dtable = DB.getSearchItems(dtable.Rows[0][0].ToString());
+            dtable = DB.getSearchItems(dtable.Rows[0][(int)OutputTempRow.TempNo].ToString());
             if (dtable.Rows.Count == 0)
             {
                 return;
@@ -1222,7 +1222,7 @@ namespace Cornucopia
             DataRow[] rows = dtable.Select("BasicDivision = '" + (1000 + basicDivision) + "'");
             if (rows.Length != 0)
             {
-                refinePanelList[0].SetComboboxText(rows[0][3].ToString());
+                refinePanelList[0].SetComboboxText(rows[0][(int)SearchItemsRow.Item].ToString());
             }
         }
 
@@ -1242,7 +1242,7 @@ namespace Cornucopia
             }
             for (int i = 1; i < refinePanelList.Count; i++)
             {
-                refinePanelList[i].SetSearchItem(rows[i - 1][3].ToString());
+                refinePanelList[i].SetSearchItem(rows[i - 1][(int)SearchItemsRow.Item].ToString());
             }
         }
         #endregion

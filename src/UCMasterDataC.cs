@@ -72,16 +72,16 @@ namespace Cornucopia
             DataTable dt = DB.getMasterData();
             foreach (DataRow dr in dt.Rows)
             {
-                DataTable dtl = DBLocal.getMasterData(GetNameWithoutExtension(dr[1].ToString()));
+                DataTable dtl = DBLocal.getMasterData(GetNameWithoutExtension(dr[(int)MasterDataRow.MasterName].ToString()));
                 if (dtl.Rows.Count > 0)
                 {
-                    dr[4] = dtl.Rows[0][4];
+                    dr[(int)MasterDataRow.SortNo] = dtl.Rows[0][(int)MasterDataRow.SortNo];
                 }
             }
 
             foreach (DataRow dr in dt.Select("", "SortNo"))
             {
-                listView1.Items.Add(GetNameWithoutExtension(dr[1].ToString()));
+                listView1.Items.Add(GetNameWithoutExtension(dr[(int)MasterDataRow.MasterName].ToString()));
             }
             SetListSize();
         }
@@ -115,7 +115,7 @@ namespace Cornucopia
             for (int i = 0; i < listView1.Items.Count; i++)
             {
                 DataTable dt = DB.getMasterData(listView1.Items[i].Text);
-                DBLocal.InsertMasterData((long)dt.Rows[0][0], i + 1, dt.Rows[0][1].ToString());
+                DBLocal.InsertMasterData((long)dt.Rows[0][(int)MasterDataRow.MasterNo], i + 1, dt.Rows[0][(int)MasterDataRow.MasterName].ToString());
             }
 
             MessageBox.Show("保存が完了しました。");
@@ -123,7 +123,7 @@ namespace Cornucopia
 
         private void listView1_ItemDrag(object sender, ItemDragEventArgs e)
         {
-            listView1.DoDragDrop((ListViewItem)e.Item, DragDropEffects.Move);
+            listView1.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void listView1_DragEnter(object sender, DragEventArgs e)

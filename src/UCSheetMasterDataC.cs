@@ -68,7 +68,7 @@ namespace Cornucopia
 
             for (int n = 0; n < dt.Rows.Count; n++)
             {
-                string name2 = dt.Rows[n][1].ToString();
+                string name2 = dt.Rows[n][(int)SheetMasterDataRow.MasterName].ToString();
                 int y = name2.LastIndexOf(".");
                 if (y != -1)
                 {
@@ -77,7 +77,7 @@ namespace Cornucopia
                 DataTable dtl = DBLocal.getSheetMasterData(name2);
                 if (dtl.Rows.Count > 0)
                 {
-                    dt.Rows[n][5] = dtl.Rows[0][5];
+                    dt.Rows[n][(int)SheetMasterDataRow.SortNo] = dtl.Rows[0][(int)SheetMasterDataRow.SortNo];
                 }
             }
 
@@ -85,7 +85,7 @@ namespace Cornucopia
 
             for (int i = 0; i < rows.Length; i++)
             {
-                string name = rows[i][1].ToString();
+                string name = rows[i][(int)SheetMasterDataRow.MasterName].ToString();
                 int x = name.LastIndexOf(".");
                 if (x != -1)
                 {
@@ -99,9 +99,9 @@ namespace Cornucopia
                         continue;
                     }
                 }
-                string daisuu = rows[i][5].ToString();
+                string sortNo = rows[i][(int)SheetMasterDataRow.SortNo].ToString();
 
-                listView1.Items.Add(new ListViewItem(new string[] { name, daisuu }));
+                listView1.Items.Add(new ListViewItem(new string[] { name, sortNo }));
             }
             CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSISION_HEIGHT);
         }
@@ -118,9 +118,9 @@ namespace Cornucopia
             {
                 //Server SheetMasterData取得
                 DataTable dt2 = DB.getSheetMasterData(listView1.Items[i].Text);
-                long pid = (long)dt2.Rows[0][0];
-                string name = dt2.Rows[0][1].ToString();
-                DBLocal.InsertSheetMasterData(pid, i + 1, name);
+                long masterNo = (long)dt2.Rows[0][(int)SheetMasterDataRow.MasterNo];
+                string name = dt2.Rows[0][(int)SheetMasterDataRow.MasterName].ToString();
+                DBLocal.InsertSheetMasterData(masterNo, i + 1, name);
             }
 
             MessageBox.Show("保存が完了しました。");
@@ -128,14 +128,14 @@ namespace Cornucopia
         //リストの選択
         public string SelectedListItem()
         {
-            string strMod = "";
+            string selectedItem = "";
             if (listView1.SelectedItems.Count > 0)
             {
                 //選択した項目を取得
-                strMod = listView1.SelectedItems[0].Text;
+                selectedItem = listView1.SelectedItems[0].Text;
             }
 
-            return strMod;
+            return selectedItem;
         }
         private void ListView1_ItemActivate(object sender, EventArgs e)
         {
@@ -143,7 +143,7 @@ namespace Cornucopia
         private void listView1_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
         {
             listView1.DoDragDrop(
-                (System.Windows.Forms.ListViewItem)e.Item,
+                e.Item,
                 DragDropEffects.Move);
         }
 

@@ -96,37 +96,37 @@ namespace Cornucopia
         {
             this.listView1.Items.Clear();
             System.Data.DataTable groups = DB.getGroups();
-            System.Data.DataTable groups2 = DBLocal.getGroups();
+            System.Data.DataTable localGroups = DBLocal.getGroups();
             for (int i = 0; i < groups.Rows.Count; i++)
             {
-                string str = groups.Rows[i][0].ToString();
-                if (groups2.Rows.Count > 0)
+                string groupName = groups.Rows[i][(int)GroupsRow.GroupName].ToString();
+                if (localGroups.Rows.Count > 0)
                 {
-                    System.Data.DataRow[] rowArray = groups2.Select("GroupName = '" + str.Replace("'", "''") + "'");
-                    if (rowArray.Length != 0)
+                    System.Data.DataRow[] localRows = localGroups.Select("GroupName = '" + groupName.Replace("'", "''") + "'");
+                    if (localRows.Length != 0)
                     {
-                        groups.Rows[i][1] = rowArray[0][1].ToString();
+                        groups.Rows[i][(int)GroupsRow.SortGroupNo] = localRows[0][(int)GroupsRow.SortGroupNo].ToString();
                     }
                 }
             }
-            System.Data.DataRow[] rowArray2 = groups.Select("", "SortGroupNo");
-            for (int j = 0; j < rowArray2.Length; j++)
+            System.Data.DataRow[] rows = groups.Select("", "SortGroupNo");
+            for (int j = 0; j < rows.Length; j++)
             {
-                string str2 = rowArray2[j][0].ToString();
-                string str3 = rowArray2[j][1].ToString();
-                this.listView1.Items.Add(new ListViewItem(new string[] { str2, str3 }));
+                string groupName = rows[j][(int)GroupsRow.GroupName].ToString();
+                string sortGroupNo = rows[j][(int)GroupsRow.SortGroupNo].ToString();
+                this.listView1.Items.Add(new ListViewItem(new string[] { groupName, sortGroupNo }));
             }
-            CommonFunctions.AdjustListViewSize(this.listView1, this.Width, (this.Height - 239) - this.button3.Height);
+            CommonFunctions.AdjustListViewSize(this.listView1, this.Width, (this.Height - SCROLL_POSISION_HEIGHT) - this.button3.Height);
         }
 
         private void UCTemplateC_SizeChanged(object sender, EventArgs e)
         {
-            CommonFunctions.AdjustListViewSize(this.listView1, this.Width, (this.Height - 239) - this.button3.Height);
+            CommonFunctions.AdjustListViewSize(this.listView1, this.Width, (this.Height - SCROLL_POSISION_HEIGHT) - this.button3.Height);
         }
 
         private void listView1_ItemDrag(object sender, ItemDragEventArgs e)
         {
-            this.listView1.DoDragDrop((ListViewItem) e.Item, DragDropEffects.Move);
+            this.listView1.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void listView1_DragEnter(object sender, DragEventArgs e)
@@ -145,22 +145,22 @@ namespace Cornucopia
         {
             if (e.Data.GetDataPresent(typeof(ListViewItem)))
             {
-                ListViewItem data = (ListViewItem) e.Data.GetData(typeof(ListViewItem));
+                ListViewItem dragItem = (ListViewItem) e.Data.GetData(typeof(ListViewItem));
                 Point pt = this.listView1.PointToClient(new Point(e.X, e.Y));
-                ListViewItem itemAt = this.listView1.GetItemAt(pt.X, pt.Y);
-                int index = this.listView1.Items.IndexOf(itemAt);
-                if (index == -1)
+                ListViewItem insertPosItem = this.listView1.GetItemAt(pt.X, pt.Y);
+                int insertPos = this.listView1.Items.IndexOf(insertPosItem);
+                if (insertPos == -1)
                 {
-                    index = this.listView1.Items.Count;
+                    insertPos = this.listView1.Items.Count;
                 }
-                else if (index > data.Index)
+                else if (insertPos > dragItem.Index)
                 {
-                    index++;
+                    insertPos++;
                 }
-                ListViewItem item = this.listView1.Items.Insert(index, data.Text);
-                item.Checked = data.Checked;
-                item.Selected = true;
-                this.listView1.Items.Remove(data);
+                ListViewItem addItem = this.listView1.Items.Insert(insertPos, dragItem.Text);
+                addItem.Checked = dragItem.Checked;
+                addItem.Selected = true;
+                this.listView1.Items.Remove(dragItem);
             }
         }
 
@@ -182,9 +182,9 @@ namespace Cornucopia
                 DB.UpdateGroupName(this.textBox2.Text, this.listView1.SelectedItems[0].Text);
                 DB.UpdateOutputTempGroupName(this.textBox2.Text, null, this.listView1.SelectedItems[0].Text);
                 this.listView1.SelectedItems[0].Text = this.textBox2.Text;
-                TemplateGroupEventArgs e2 = new TemplateGroupEventArgs();
-                e2.GroupName = this.listView1.SelectedItems[0].Text;
-                this.TemplateGroupNameChange(sender, e2);
+                TemplateGroupEventArgs groupEventArgs = new TemplateGroupEventArgs();
+                groupEventArgs.GroupName = this.listView1.SelectedItems[0].Text;
+                this.TemplateGroupNameChange(sender, groupEventArgs);
                 this.textBox2.Clear();
                 this.listView1.SelectedIndices.Clear();
             }
@@ -237,16 +237,16 @@ namespace Cornucopia
             ListView view = (ListView) sender;
             if (view.SelectedItems.Count != 0)
             {
-                TemplateGroupEventArgs e2 = new TemplateGroupEventArgs();
-                e2.GroupName = view.FocusedItem.Text;
+                TemplateGroupEventArgs groupEventArgs = new TemplateGroupEventArgs();
+                groupEventArgs.GroupName = view.FocusedItem.Text;
                 this.textBox2.Text = view.FocusedItem.Text;
-                this.TemplateGroupSelected(sender, e2);
+                this.TemplateGroupSelected(sender, groupEventArgs);
             }
         }
 
-        public void setTemplateName(string templateName)
+        public void setGroupName(string groupName)
         {
-            this.textBox2.Text = templateName;
+            this.textBox2.Text = groupName;
         }
 
         protected override void Dispose(bool disposing)

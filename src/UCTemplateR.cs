@@ -93,7 +93,7 @@ namespace Cornucopia
             comboBox1.Items.Clear();
             foreach (DataRow dr in DB.getGroups().Rows)
             {
-                comboBox1.Items.Add(dr[0].ToString());
+                comboBox1.Items.Add(dr[(int)GroupsRow.GroupName].ToString());
             }
         }
 
@@ -110,21 +110,21 @@ namespace Cornucopia
             DataTable dtLocal = DBLocal.getOutputTemp(group);
             foreach (DataRow dr in dt.Rows)
             {
-                DataRow[] local = dtLocal.Select("TempNo = " + dr[0]);
+                DataRow[] local = dtLocal.Select("TempNo = " + dr[(int)OutputTempRow.TempNo]);
                 if (local.Length > 0)
                 {
-                    dr[4] = local[0][4];
+                    dr[(int)OutputTempRow.SortNo] = local[0][(int)OutputTempRow.SortNo];
                 }
             }
 
             foreach (DataRow dr in dt.Select("", "SortNo"))
             {
-                string name = dr[1].ToString();
+                string name = dr[(int)OutputTempRow.TempName].ToString();
                 if (name.LastIndexOf(".") != -1)
                 {
                     name = name.Substring(0, name.LastIndexOf("."));
                 }
-                listView1.Items.Add(name).Tag = dr[0].ToString();
+                listView1.Items.Add(name).Tag = dr[(int)OutputTempRow.TempNo].ToString();
             }
             CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSISION_HEIGHT);
         }
@@ -194,7 +194,7 @@ namespace Cornucopia
 
         private void listView1_ItemDrag(object sender, ItemDragEventArgs e)
         {
-            listView1.DoDragDrop((ListViewItem)e.Item, DragDropEffects.Move);
+            listView1.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void listView1_DragEnter(object sender, DragEventArgs e)

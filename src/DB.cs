@@ -216,7 +216,7 @@ namespace Cornucopia
             return DB.getDataTable(sql);
         }
 
-        public static DataRow getBasicDataNotExitColumns(int columnCount, int basicDataNumber)
+        public static DataRow getBasicDataNotExistColumns(int columnCount, int basicDataNumber)
         {
             string[] sqlColumns = new string[columnCount];
 

@@ -386,14 +386,14 @@ namespace Cornucopia
             //ListViewリスト呼び出し
             SetListView();
 
-            string templeateText = ucExcelC.getSelectedItemName();
-            if (templeateText != "")
+            string templateText = ucExcelC.getSelectedItemName();
+            if (templateText != "")
             {
-                ucExcelR.selectionName = templeateText;
+                ucExcelR.selectionName = templateText;
                 ucExcelR.Initialize();
                 ucExcelR.SetLabelTemplateName();
 
-                ucExcelR.SetUCExcelRLayout(templeateText);
+                ucExcelR.SetUCExcelRLayout(templateText);
                 ucExcelR.RestoreSearchItem();
 
             }
@@ -1188,7 +1188,7 @@ namespace Cornucopia
 
                     ucExcelR.selectionName = "";
                     ucExcelR.SetLabelTemplateName();
-                    ucExcelC.setSelecedItemName("");
+                    ucExcelC.setSelectedItemName("");
 
                     GroupCombo();
                     SetListView();

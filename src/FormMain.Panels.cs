@@ -164,7 +164,7 @@ namespace Cornucopia
         /// <summary>
         /// 項目設定を保存されている内容に戻す
         /// </summary>
-        private void UcBasicDataC_ResstingEvent(object sender, UCBasicDataC.BasicDataEventArgs e)
+        private void UcBasicDataC_ResettingEvent(object sender, UCBasicDataC.BasicDataEventArgs e)
         {
             RefreshBasicData(e.BasicDataNumber);
         }
@@ -315,7 +315,7 @@ namespace Cornucopia
             {
                 ucExcelR.selectionName = "";
                 ucExcelR.SetLabelTemplateName();
-                ucExcelC.setSelecedItemName("");
+                ucExcelC.setSelectedItemName("");
             }
             SetListView();
         }

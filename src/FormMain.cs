@@ -77,7 +77,7 @@ namespace Cornucopia
         /// <summary>
         /// リストビューをスクロールしたときにFormMain#Resizeとなるのを防ぐ
         /// </summary>
-        private const int SCROLL_POSISION_HEIGHT = 25;
+        private const int SCROLL_POSITION_HEIGHT = 25;
 
         /// <summary>
         /// 基本データ1ファイル名
@@ -303,7 +303,7 @@ namespace Cornucopia
             this.ucBasicData1C.Visible = false;
             this.ucBasicData1C.DataEditEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_DataEditEvent);
             this.ucBasicData1C.SaveSettingEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_SaveSetting);
-            this.ucBasicData1C.ResettingEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_ResstingEvent);
+            this.ucBasicData1C.ResettingEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_ResettingEvent);
             this.ucBasicData1C.BasicDataNumber = 1;
 
             log.Info("FormMain() ucBasicData2C");
@@ -313,7 +313,7 @@ namespace Cornucopia
             this.ucBasicData2C.Visible = false;
             this.ucBasicData2C.DataEditEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_DataEditEvent);
             this.ucBasicData2C.SaveSettingEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_SaveSetting);
-            this.ucBasicData2C.ResettingEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_ResstingEvent);
+            this.ucBasicData2C.ResettingEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_ResettingEvent);
             this.ucBasicData2C.BasicDataNumber = 2;
 
             log.Info("FormMain() ucBasicData3C");
@@ -323,7 +323,7 @@ namespace Cornucopia
             this.ucBasicData3C.Visible = false;
             this.ucBasicData3C.DataEditEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_DataEditEvent);
             this.ucBasicData3C.SaveSettingEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_SaveSetting);
-            this.ucBasicData3C.ResettingEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_ResstingEvent);
+            this.ucBasicData3C.ResettingEvent += new UCBasicDataC.BasicDataEventHandler(UcBasicDataC_ResettingEvent);
             this.ucBasicData3C.BasicDataNumber = 3;
 
             log.Info("FormMain() ucMasterDataC");
@@ -506,7 +506,7 @@ namespace Cornucopia
 
             // リストビューをスクロールしたときにFormMain#Resizeとなるのを防ぐ
             log.Info("FormMain_Load エクセル出力：リストビュースクロール");
-            CommonFunctions.AdjustListViewSize(listView1, this.splitContainer5.Panel1.Width, this.panelExcel.Height - SCROLL_POSISION_HEIGHT);
+            CommonFunctions.AdjustListViewSize(listView1, this.splitContainer5.Panel1.Width, this.panelExcel.Height - SCROLL_POSITION_HEIGHT);
 
             log.Info("FormMain_Load メニュー画面の並び替え");
             this.SortMenu();

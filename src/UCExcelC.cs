@@ -11,7 +11,7 @@ namespace Cornucopia
     {
         public event EventHandler ListItemClickEvent;
 
-        private const int SCROLL_POSISION_HEIGHT = 80;
+        private const int SCROLL_POSITION_HEIGHT = 80;
 
         protected override void SetBasicForeColor(Color color)
         {
@@ -69,7 +69,7 @@ namespace Cornucopia
         /// <summary> リストサイズ調整 </summary>
         public void SetListSize()
         {
-            CommonFunctions.AdjustListViewSize(this.listView1, Width, Height - SCROLL_POSISION_HEIGHT);
+            CommonFunctions.AdjustListViewSize(this.listView1, Width, Height - SCROLL_POSITION_HEIGHT);
         }
         
         /// <summary> リストにマスタ書き出し項目を表示</summary>
@@ -127,7 +127,7 @@ namespace Cornucopia
             return this.selectedItemName;
         }
 
-        public void setSelecedItemName(string name)
+        public void setSelectedItemName(string name)
         {
             this.selectedItemName = name;
         }

@@ -10,7 +10,7 @@ namespace Cornucopia
     /// </summary>
     public class UCMasterDataC : UCPanel
     {
-        private const int SCROLL_POSISION_HEIGHT = 80;
+        private const int SCROLL_POSITION_HEIGHT = 80;
 
         public event EventHandler ListItemClickEvent;
 
@@ -94,7 +94,7 @@ namespace Cornucopia
 
         public void SetListSize()
         {
-            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSISION_HEIGHT);
+            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSITION_HEIGHT);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace Cornucopia
 {
     public class UCSheetMasterDataC : UCPanel
     {
-        private const int SCROLL_POSISION_HEIGHT = 115;
+        private const int SCROLL_POSITION_HEIGHT = 115;
 
         private System.ComponentModel.IContainer components;
 
@@ -57,7 +57,7 @@ namespace Cornucopia
         }
         private void UCSheetMasterDataC_SizeChanged(object sender, EventArgs e)
         {
-            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSISION_HEIGHT);
+            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSITION_HEIGHT);
         }
         public void Sort(string searchStr = "")
         {
@@ -103,11 +103,11 @@ namespace Cornucopia
 
                 listView1.Items.Add(new ListViewItem(new string[] { name, sortNo }));
             }
-            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSISION_HEIGHT);
+            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSITION_HEIGHT);
         }
         public void SetListSize()
         {
-            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSISION_HEIGHT);
+            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSITION_HEIGHT);
         }
         private void Button10_Click(object sender, System.EventArgs e)
         {

@@ -8,7 +8,7 @@ namespace Cornucopia
 
     public class UCTemplateC : UCPanel
     {
-        private const int SCROLL_POSISION_HEIGHT = 239;
+        private const int SCROLL_POSITION_HEIGHT = 239;
 
         private IContainer components;
 
@@ -116,12 +116,12 @@ namespace Cornucopia
                 string sortGroupNo = rows[j][(int)GroupsRow.SortGroupNo].ToString();
                 this.listView1.Items.Add(new ListViewItem(new string[] { groupName, sortGroupNo }));
             }
-            CommonFunctions.AdjustListViewSize(this.listView1, this.Width, (this.Height - SCROLL_POSISION_HEIGHT) - this.button3.Height);
+            CommonFunctions.AdjustListViewSize(this.listView1, this.Width, (this.Height - SCROLL_POSITION_HEIGHT) - this.button3.Height);
         }
 
         private void UCTemplateC_SizeChanged(object sender, EventArgs e)
         {
-            CommonFunctions.AdjustListViewSize(this.listView1, this.Width, (this.Height - SCROLL_POSISION_HEIGHT) - this.button3.Height);
+            CommonFunctions.AdjustListViewSize(this.listView1, this.Width, (this.Height - SCROLL_POSITION_HEIGHT) - this.button3.Height);
         }
 
         private void listView1_ItemDrag(object sender, ItemDragEventArgs e)

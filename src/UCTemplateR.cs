@@ -11,7 +11,7 @@ namespace Cornucopia
     /// </summary>
     public class UCTemplateR : UCPanel
     {
-        private const int SCROLL_POSISION_HEIGHT = 120;
+        private const int SCROLL_POSITION_HEIGHT = 120;
 
         public delegate void TemplateDeleteEventHandler(object sender, TemplateDeleteEventArgs e);
 
@@ -82,7 +82,7 @@ namespace Cornucopia
 
         private void UCTemplateR_SizeChanged(object sender, EventArgs e)
         {
-            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSISION_HEIGHT);
+            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSITION_HEIGHT);
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace Cornucopia
                 }
                 listView1.Items.Add(name).Tag = dr[(int)OutputTempRow.TempNo].ToString();
             }
-            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSISION_HEIGHT);
+            CommonFunctions.AdjustListViewSize(listView1, this.Width, this.Height - SCROLL_POSITION_HEIGHT);
         }
 
         /// <summary>

@@ -35,8 +35,8 @@ namespace Cornucopia
                     Cursor cursors = Cursor.Current;
                     Cursor.Current = Cursors.WaitCursor;
                     AddData(e.FullPath, 1);
-                    DataRow _cu = DB.getCustomizes();
-                    DB.UpdateBasicDataColumns(1, "テキスト", false, true, true, _cu[(int)CustomizesRow.CellA1].ToString());
+                    DataRow _customize = DB.getCustomizes();
+                    DB.UpdateBasicDataColumns(1, "テキスト", false, true, true, _customize[(int)CustomizesRow.CellA1].ToString());
                     ucBasicData1C.SetTableLayout();   // Data1情報の再取得
                     ucBasicData1R.SetUCExcelFlowLayoutPanel();     // Data1情報の再取得
                     Cursor.Current = cursors;
@@ -49,8 +49,8 @@ namespace Cornucopia
                     Cursor cursors = Cursor.Current;
                     Cursor.Current = Cursors.WaitCursor;
                     AddData(e.FullPath, 2);
-                    DataRow _cu = DB.getCustomizes();
-                    DB.UpdateBasicDataColumns(2, "テキスト", false, true, true, _cu[(int)CustomizesRow.CellA2].ToString());
+                    DataRow _customize = DB.getCustomizes();
+                    DB.UpdateBasicDataColumns(2, "テキスト", false, true, true, _customize[(int)CustomizesRow.CellA2].ToString());
                     ucBasicData2C.SetTableLayout();   // Data2情報の再取得
                     ucBasicData2R.SetUCExcelFlowLayoutPanel();     // Data2情報の再取得
                     Cursor.Current = cursors;
@@ -63,8 +63,8 @@ namespace Cornucopia
                     Cursor cursors = Cursor.Current;
                     Cursor.Current = Cursors.WaitCursor;
                     AddData(e.FullPath, 3);
-                    DataRow _cu = DB.getCustomizes();
-                    DB.UpdateBasicDataColumns(3, "テキスト", false, true, true, _cu[(int)CustomizesRow.CellA3].ToString());
+                    DataRow _customize = DB.getCustomizes();
+                    DB.UpdateBasicDataColumns(3, "テキスト", false, true, true, _customize[(int)CustomizesRow.CellA3].ToString());
                     ucBasicData3C.SetTableLayout();   // Data3情報の再取得
                     ucBasicData3R.SetUCExcelFlowLayoutPanel();     // Data3情報の再取得
                     Cursor.Current = cursors;
